@@ -90,7 +90,7 @@ namespace RadioWORKS
                 // are blanked, so no stale values remain.
                 if (this.ValidateTextbox(this.textBoxAntennaLengthFrequencyCalculatorLength, null, null, false, ref NullBool, ref NullDouble))
                 {
-                    num2 = Globals.ValidatedTextboxInput;
+                    num2 = (double)Globals.ValidatedTextboxInput;
                 }
                 else
                 {
@@ -117,7 +117,7 @@ namespace RadioWORKS
             {
                 if (this.ValidateTextbox(this.textBoxAntennaLengthFrequencyCalculatorFrequency, null, null, false, ref NullBool, ref NullDouble))
                 {
-                    num = Globals.ValidatedTextboxInput;
+                    num = (double)Globals.ValidatedTextboxInput;
                 }
                 else
                 {
@@ -211,7 +211,7 @@ namespace RadioWORKS
             // The first failure returns before any result or graph data is changed.
             if (this.ValidateTextbox(this.textBoxWeissbergerFoliageDepth, null, this.labelWeissbergerResult, false, ref NullBool, ref CalculatedPathLossStructure.Weissberger))
             {
-                num = Globals.ValidatedTextboxInput;
+                num = (double)Globals.ValidatedTextboxInput;
             }
             else
             {
@@ -221,7 +221,7 @@ namespace RadioWORKS
             {
                 if (this.ValidateTextbox(this.textBoxWeissbergerDistance, null, this.labelWeissbergerResult, false, ref NullBool, ref CalculatedPathLossStructure.Weissberger))
                 {
-                    num2 = Globals.ValidatedTextboxInput;
+                    num2 = (double)Globals.ValidatedTextboxInput;
                 }
                 else
                 {
@@ -230,7 +230,7 @@ namespace RadioWORKS
             }
             else if (this.ValidateTextbox(this.textBoxWeissbergerPathLoss, null, this.labelWeissbergerResult, false, ref NullBool, ref CalculatedPathLossStructure.Weissberger))
             {
-                num14 = Globals.ValidatedTextboxInput;
+                num14 = (double)Globals.ValidatedTextboxInput;
             }
             else
             {
@@ -238,7 +238,7 @@ namespace RadioWORKS
             }
             if (this.ValidateTextbox(this.textBoxWeissbergerFrequency, null, this.labelWeissbergerResult, false, ref NullBool, ref CalculatedPathLossStructure.Weissberger))
             {
-                num3 = Globals.ValidatedTextboxInput;
+                num3 = (double)Globals.ValidatedTextboxInput;
             }
             else
             {

@@ -1,8 +1,6 @@
 namespace RadioWORKS
 {
     using NPlot;
-    using RadioWORKS.GMV5Ublox;
-    using RadioWORKS.Properties;
     using SecureBlackbox;
     using System;
     using System.Collections;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Tao.OpenGl;
@@ -52,6 +53,50 @@ namespace RadioWORKS
         /// and a write through one form is seen by all of them.
         /// </summary>
         public static double NullDouble;
+        #endregion
+
+        #region Frequency Band Tables
+        // One entry for each frequency range of buttonGetFrequencyInformation_Click, lowest first
+        private string[] Bands = new string[] { "VLF (Very Low Frequency)", "LF (Low Frequency)", "MF (Medium Frequency)", "HF (High Frequency)", "VHF (Very High Frequency)", "UHF (Ultra High Frequency)", "SHF (Super High Frequency)", "EHF (Extremely High Frequency)" };
+        private string[] PrimaryPropagation = new string[] { "Ground Wave", "Ground Wave", "Ground Wave", "Sky Wave (Ionospheric)", "Line of Sight", "Line of Sight", "Line of Sight", "Line of Sight" };
+        private string[] SecondaryPropagation = new string[] { "Earth-Ionosphere Waveguide", "Sky Wave (Ionospheric)", "Sky Wave (Ionospheric, Night)", "Ground Wave", "Tropospheric Scatter / Sporadic E", "Tropospheric Scatter / Reflection", "Tropospheric Scatter / Reflection", "None (Atmospheric Absorption)" };
+        private string[] CommonTXConfig = new string[] { "Submarine Communication, Navigation", "Navigation Beacons, Time Signals, AM Longwave", "AM Broadcast, Maritime, Aviation NDB", "Shortwave Broadcast, Amateur, Marine, Aviation", "FM Broadcast, Television, Two-Way Radio, Amateur", "Television, Cellular, GPS, Wi-Fi, Two-Way Radio", "Satellite, Radar, Microwave Links, Wi-Fi", "Radio Astronomy, Millimeter-Wave Links, Radar" };
+        #endregion
+
+        #region Operation State
+        public static bool CalculateOperationSuccess;
+        private bool CalculateOperationFreeSpaceSuccess;
+        public static bool FreeSpaceOperationInProgress;
+        private bool _3DCoverageMapElevationDataOperationInProgress;
+        // Cleared by FormMain_Activated once the frequency box has been focused
+        public static bool InitialDisplay = true;
+        // Each path loss calculator starts in distance (path loss) mode
+        public static bool DistanceEnabled_FreeSpace = true;
+        public static bool DistanceEnabled_ITUTerrain = true;
+        public static bool DistanceEnabled_HataUrban = true;
+        public static bool DistanceEnabled_HataSuburban = true;
+        public static bool DistanceEnabled_HataOpen = true;
+        public static bool DistanceEnabled_COSTWI = true;
+        public static bool DistanceEnabled_COSTWILoS = true;
+        public static bool DistanceEnabled_HataExtended = true;
+        public static bool DistanceEnabled_Weissberger = true;
+        #endregion
+
+        #region Saved Points And Data Cache
+        public string Current3DCoverageMapElevationDataSavedPoint;
+        private string DataCacheDirectoryName;
+        private string DataCacheDirectoryName_Points;
+        private string DataCacheDirectoryName_Grids;
+        private string DataCacheDirectoryName_Lines;
+        private string DataCacheDirectoryName_Distances;
+        private string DataCacheFileName;
+        private int CacheExpireTimeDays = 30;
+        private ArrayList GeographicDataSavedPoints = new ArrayList();
+        public static ArrayList GeographicDataLineofSightProfiles = new ArrayList();
+        // Every validated input box, in the order the constructor adds them
+        private ArrayList TextBoxArrayList = new ArrayList();
+        // Size of the help and apply path loss windows
+        private Size HelpWindowSize = new Size(542, 268);
         #endregion
 
         #region FormMain Load Helper Objects

@@ -28,7 +28,7 @@ namespace RadioWORKS
             if (ValidateTextbox(textBoxHataOpenBaseHeight, null, labelHataOpenResult, false,
                 ref NullBool, ref CalculatedPathLossStructure.HataOpen))
             {
-                variableHb = Globals.ValidatedTextboxInput;
+                variableHb = (double)Globals.ValidatedTextboxInput;
             }
             else
             {
@@ -38,7 +38,7 @@ namespace RadioWORKS
             if (ValidateTextbox(textBoxHataOpenMobileHeight, null, labelHataOpenResult, false,
                 ref NullBool, ref CalculatedPathLossStructure.HataOpen))
             {
-                variableHm = Globals.ValidatedTextboxInput;
+                variableHm = (double)Globals.ValidatedTextboxInput;
             }
             else
             {
@@ -50,7 +50,7 @@ namespace RadioWORKS
                 if (ValidateTextbox(textBoxHataOpenDistance, null, labelHataOpenResult, false,
                     ref NullBool, ref CalculatedPathLossStructure.HataOpen))
                 {
-                    variableD = Globals.ValidatedTextboxInput;
+                    variableD = (double)Globals.ValidatedTextboxInput;
                 }
                 else
                 {
@@ -63,7 +63,7 @@ namespace RadioWORKS
                 if (ValidateTextbox(textBoxHataOpenPathLoss, null, labelHataOpenResult, false,
                     ref NullBool, ref CalculatedPathLossStructure.HataOpen))
                 {
-                    variableLos = Globals.ValidatedTextboxInput;
+                    variableLos = (double)Globals.ValidatedTextboxInput;
                 }
                 else
                 {
@@ -74,7 +74,7 @@ namespace RadioWORKS
             if (ValidateTextbox(textBoxHataOpenFrequency, null, labelHataOpenResult, false,
                 ref NullBool, ref CalculatedPathLossStructure.HataOpen))
             {
-                variableF = Globals.ValidatedTextboxInput;
+                variableF = (double)Globals.ValidatedTextboxInput;
             }
             else
             {
@@ -440,7 +440,7 @@ namespace RadioWORKS
                     null, labelDistancePowerResult, false,
                     ref NullBool, ref NullDouble))
             {
-                DistancePowerStructure.CurrentDistance = Globals.ValidatedTextboxInput;
+                DistancePowerStructure.CurrentDistance = (double)Globals.ValidatedTextboxInput;
             }
             else
             {
@@ -459,7 +459,7 @@ namespace RadioWORKS
                     null, labelDistancePowerResult, false,
                     ref NullBool, ref NullDouble))
             {
-                curVar = Globals.ValidatedTextboxInput;
+                curVar = (double)Globals.ValidatedTextboxInput;
             }
             else
             {
@@ -480,7 +480,7 @@ namespace RadioWORKS
                     null, labelDistancePowerResult, false,
                     ref NullBool, ref NullDouble))
                 {
-                    modVar = Globals.ValidatedTextboxInput;
+                    modVar = (double)Globals.ValidatedTextboxInput;
                 }
                 else
                 {
@@ -498,7 +498,7 @@ namespace RadioWORKS
                     null, labelDistancePowerResult, false,
                     ref NullBool, ref NullDouble))
                 {
-                    powVar = Globals.ValidatedTextboxInput;
+                    powVar = (double)Globals.ValidatedTextboxInput;
                 }
                 else
                 {
@@ -567,6 +567,9 @@ namespace RadioWORKS
         //Background Worker Timed Update Check ----------------------
 
         //DoWork
+        // Set by FormMain_Load from the user's config; null until then
+        private static volatile string UpdateInfoURL;
+
         private static void UpdateCheckFunction()
         {
             // This runs on a background thread for the life of the program and never returns by
@@ -574,6 +577,9 @@ namespace RadioWORKS
             // rethrows ThreadAbortException at the end of that catch block.
             try
             {
+                // This thread starts in the constructor, before FormMain_Load reads the address.
+                while (UpdateInfoURL == null) System.Threading.Thread.Sleep(100);
+
                 while (true)
                 {
                     string receivedUpdateInfo = null;
@@ -597,7 +603,7 @@ namespace RadioWORKS
                     {
                         //Get UpdateInfo: Create The Request, Set Options
                         webRequest = (System.Net.HttpWebRequest)System.Net.WebRequest.Create
-                        ("https://radioworks-updates.example/release/RadioWORKS_Release.txt");
+                        (UpdateInfoURL);
                         webRequest.Method = "GET"; webRequest.ContentType = "text/plain; encoding='utf-8'";
 
                         //Get UpdateInfo: Get Response

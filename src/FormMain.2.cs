@@ -740,11 +740,19 @@ namespace RadioWORKS
                 Globals.GeodataServiceURL = string.Empty;
             }
 
+            // The release file address the update check reads; without the key, the address once
+            // fixed in UpdateCheckFunction.
+            UpdateInfoURL = config.AppSettings.Settings["UpdateInfoURL"] == null ? "https://radioworks-updates.example/release/RadioWORKS_Release.txt" : config.AppSettings.Settings["UpdateInfoURL"].Value;
+
             // One save covers every repair and conversion above. Full mode writes all settings,
             // not only the changed ones. RefreshSection makes later ConfigurationManager reads
             // reload appSettings instead of using the cached values.
             config.Save(ConfigurationSaveMode.Full);
             ConfigurationManager.RefreshSection("appSettings");
+
+            // Builds ProxyDataStructure.ProxyObject from the settings just read, for the GeoData
+            // Service calls.
+            SetupProxy();
 
             // The list text is the name before the first "##". Every in-memory entry must contain
             // "##", because IndexOf returns -1 otherwise and Substring then throws.

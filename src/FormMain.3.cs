@@ -930,9 +930,10 @@ namespace RadioWORKS
             textBoxLineofSightGraphPoint2TransmitterElevation.TextChanged += new System.EventHandler(CurrentLineofSightGraphSavedPointConfiguration_Invalidate);
             // A single ToolTip instance serves every control given a tip below. InitialDelay and
             // ReshowDelay of 0 show tips without waiting, and ShowAlways shows them even when the
-            // form is not the active window.
+            // form is not the active window. AutoPopDelay keeps a tip up for as long as a tip can
+            // stay; Mono's ToolTip throws from its timer on an AutoPopDelay of 0.
             MasterToolTip = new System.Windows.Forms.ToolTip();
-            MasterToolTip.AutoPopDelay = 0;
+            MasterToolTip.AutoPopDelay = 32767;
             MasterToolTip.InitialDelay = 0;
             MasterToolTip.ReshowDelay = 0;
             MasterToolTip.ShowAlways = true;

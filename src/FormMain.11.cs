@@ -63,9 +63,9 @@ namespace RadioWORKS
 			{
 				for (i = 0; i < GeographicDataSavedPoints.Count; i++)
 				{
-					// A saved point matches when its record contains the selected name followed by
-					// "##".
-					if (GeographicDataSavedPoints[i].ToString().Contains(comboBoxLineofSightGraphSavedPoints2.Text + "##"))
+					// A saved point matches when its record starts with the selected name followed
+					// by "##".
+					if (GeographicDataSavedPoints[i].ToString().StartsWith(comboBoxLineofSightGraphSavedPoints2.Text + "##", StringComparison.Ordinal))
 					{
 						GeographicDataSavedPoints.RemoveAt(i);
 					}
@@ -161,9 +161,12 @@ namespace RadioWORKS
 		/// </summary>
 		private void comboBoxLineofSightGraphSavedPoints1_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			// SelectedItem is null when the text does not match an item, for example after deleting.
+			if (comboBoxLineofSightGraphSavedPoints1.SelectedItem == null) { return; }
+
 			for (int i = 0; i < GeographicDataSavedPoints.Count; i++)
 			{
-				if (GeographicDataSavedPoints[i].ToString().Contains(comboBoxLineofSightGraphSavedPoints1.SelectedItem.ToString() + "##"))
+				if (GeographicDataSavedPoints[i].ToString().StartsWith(comboBoxLineofSightGraphSavedPoints1.SelectedItem.ToString() + "##", StringComparison.Ordinal))
 				{
 					string[] StringSeparator = { "##" };
 					string[] ParsedString =
@@ -263,9 +266,11 @@ namespace RadioWORKS
 		/// </summary>
 		private void comboBoxLineofSightGraphSavedPoints2_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			if (comboBoxLineofSightGraphSavedPoints2.SelectedItem == null) { return; }
+
 			for (int i = 0; i < GeographicDataSavedPoints.Count; i++)
 			{
-				if (GeographicDataSavedPoints[i].ToString().Contains(comboBoxLineofSightGraphSavedPoints2.SelectedItem.ToString() + "##"))
+				if (GeographicDataSavedPoints[i].ToString().StartsWith(comboBoxLineofSightGraphSavedPoints2.SelectedItem.ToString() + "##", StringComparison.Ordinal))
 				{
 					string[] StringSeparator = { "##" };
 					string[] ParsedString =

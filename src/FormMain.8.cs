@@ -628,15 +628,16 @@ namespace RadioWORKS
 
             // Loop through all members of the ArrayList
 
+            // SelectedItem is null when the text does not match an item, for example after deleting.
+            if (this.comboBoxLineofSightGraphSavedPoints.SelectedItem == null) { return; }
+
             for (i = 0; i < FormMain.GeographicDataLineofSightProfiles.Count; i++)
             {
                 // Check for the searched member
 
-                if (FormMain.GeographicDataLineofSightProfiles[i].ToString().Contains(this.comboBoxLineofSightGraphSavedPoints.SelectedItem.ToString() + "##") == true)
+                if (FormMain.GeographicDataLineofSightProfiles[i].ToString().StartsWith(this.comboBoxLineofSightGraphSavedPoints.SelectedItem.ToString() + "##", StringComparison.Ordinal) == true)
                 {
-                    // Matching is by substring "name##". A name that ends another saved name can
-                    // match more than one entry, and each match overwrites the boxes, so the last
-                    // match in the list wins.
+                    // Matching is by the leading "name##", so only the entry of that name matches.
                     tempStringArray = FormMain.GeographicDataLineofSightProfiles[i].ToString().Split(seperatingStrings, StringSplitOptions.None);
 
                     // The Convert calls use the current culture, so the stored numbers must use

@@ -13,6 +13,7 @@ twm > /dev/null 2>&1 &
 wm=$!
 trap 'kill $wm 2> /dev/null' EXIT
 status=0
+rm -f /tmp/radioworks-tests.xml
 mono "$runner/xunit.console.exe" "$out/RadioWORKS.Tests.dll" -parallel none -noshadow -xml /tmp/radioworks-tests.xml "$@" || status=$?
 python3 -c "
 import xml.etree.ElementTree as E

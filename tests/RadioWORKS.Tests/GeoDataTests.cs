@@ -213,8 +213,13 @@ namespace RadioWORKS.Tests
         // A point saved as point 1 joins all three saved point lists; chosen as point 2 it fills
         // point 2's boxes, and deleting it there removes it everywhere.
         [Fact]
-        public void APointSavedAsPoint1IsChosenAndDeletedAsPoint2()
+        public void APointSavedAsPoint1IsChosenAndDeletedAsPoint2AndNoOtherPoint()
         {
+            // "BigMast##" holds "Mast##": deleting Mast must leave BigMast, and deleting the
+            // selected item must leave the program running with the other point selectable.
+            string bigMast = "BigMast##" + N18(45.5m) + "##" + N18(-121.5m) + "##30";
+            Dictionary<string, string> settings = Settings(null, "Metric");
+            settings.Add("GeographicData-SavedPoints", bigMast);
             MainWindow.Run(w =>
             {
                 w.Select("tabMainLineOfSightGraph");
@@ -223,7 +228,7 @@ namespace RadioWORKS.Tests
                 w.Type("textBoxLineofSightGraphPoint1Longitude", "-121.75");
                 w.Type("textBoxLineofSightGraphPoint1TransmitterElevation", "15");
                 Run(w, "buttonLineofSightGraphSave1", "labelLineofSightGraphStatus");
-                Assert.Equal("Mast##" + N18(45.25m) + "##" + N18(-121.75m) + "##15", Setting("GeographicData-SavedPoints"));
+                Assert.Equal(bigMast + "::Mast##" + N18(45.25m) + "##" + N18(-121.75m) + "##15", Setting("GeographicData-SavedPoints"));
                 Assert.True(Lists(w, "Mast", PointLists));
 
                 ComboBox point2 = w.Field<ComboBox>("comboBoxLineofSightGraphSavedPoints2");
@@ -234,10 +239,16 @@ namespace RadioWORKS.Tests
                 Assert.Equal("15", w.Text("textBoxLineofSightGraphPoint2TransmitterElevation"));
 
                 Run(w, "buttonLineofSightGraphDelete2", "labelLineofSightGraphStatus");
-                Assert.Equal("", Setting("GeographicData-SavedPoints"));
+                Assert.Equal(bigMast, Setting("GeographicData-SavedPoints"));
                 foreach (string list in PointLists)
+                {
                     Assert.False(Lists(w, "Mast", list), list);
-            }, Settings(null, "Metric"));
+                    Assert.True(Lists(w, "BigMast", list), list);
+                }
+                point2.SelectedItem = "BigMast";
+                w.Pump(100);
+                Assert.Equal(N18(45.5m), w.Text("textBoxLineofSightGraphPoint2Latitude"));
+            }, settings);
         }
     }
 }

@@ -28,6 +28,10 @@ namespace RadioWORKS.Tests
                 Assert.Equal("FM Broadcast, Television, Two-Way Radio, Amateur", w.Text("labelTransmitterConfigurations"));
                 Assert.Equal("6.7158 Feet", w.Text("labelFreeSpaceWavelength"));   // 984 / 146.52
 
+                // Resting the pointer on the box shows its tip, which stays up.
+                Cursor.Position = w.Field<TextBox>("textBoxFrequencyInput").PointToScreen(new System.Drawing.Point(5, 5));
+                w.Pump(1500);
+
                 w.Type("textBoxFrequencyInput", "300001");
                 w.Click("buttonGetFrequencyInformation");
                 ExpectMessage(w, "Frequency (MHz) is not within the valid range!\n\nValid Input:\n\n0.000001 MHz - 300,000 MHz");

@@ -112,7 +112,14 @@ namespace RadioWORKS.Tests
                 Form = new FormMain();
                 Form.Shown += (s, e) => Form.BeginInvoke(new MethodInvoker(() =>
                 {
-                    try { Form.Activate(); Pump(100); test(this); }
+                    try
+                    {
+                        // The window manager gives focus to the window under the pointer
+                        Cursor.Position = Form.PointToScreen(new System.Drawing.Point(Form.ClientSize.Width / 2, Form.ClientSize.Height / 2));
+                        Form.Activate();
+                        WaitFor(() => System.Windows.Forms.Form.ActiveForm == Form, 2000);
+                        test(this);
+                    }
                     catch (Exception ex) { lock (failures) failures.Add(ex); }
                     finally { CloseAll(false); Form.Close(); }
                 }));

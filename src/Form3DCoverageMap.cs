@@ -78,9 +78,9 @@ namespace RadioWORKS
             // pixel 300 becomes sample 718. At the 245 level the factor is about 0.495, and
             // several pixels share one sample.
             CoordinateMultiplicationFactor = ((double)GridSize) / ((double)OpenGLControlGridSize);
-            // For 1185 this gives 592 + 1 = 593. The pointer readout counts steps away from this
-            // value.
-            GridCenter = (GridSize - 1) / 2 + 1;
+            // For 1185 this gives 592, the sample of the point itself. The pointer readout counts
+            // steps away from this value.
+            GridCenter = (GridSize - 1) / 2;
             ////////////////////////////
             GetGridInGrid(945, ref DataGrid_80);
             GetGridInGrid(735, ref DataGrid_60);
@@ -256,7 +256,7 @@ namespace RadioWORKS
                     }
                     labelMousePointer.Text = String.Empty;
                     CoordinateMultiplicationFactor = ((double)GridSize) / ((double)OpenGLControlGridSize);
-                    GridCenter = (GridSize - 1) / 2 + 1;
+                    GridCenter = (GridSize - 1) / 2;
                     OpenGlControlMain.Invalidate();
                     break;
                 case 2:
@@ -276,7 +276,7 @@ namespace RadioWORKS
                     }
                     labelMousePointer.Text = String.Empty;
                     CoordinateMultiplicationFactor = ((double)GridSize) / ((double)OpenGLControlGridSize);
-                    GridCenter = (GridSize - 1) / 2 + 1;
+                    GridCenter = (GridSize - 1) / 2;
                     OpenGlControlMain.Invalidate();
                     break;
                 case 3:
@@ -294,7 +294,7 @@ namespace RadioWORKS
                     }
                     labelMousePointer.Text = String.Empty;
                     CoordinateMultiplicationFactor = ((double)GridSize) / ((double)OpenGLControlGridSize);
-                    GridCenter = (GridSize - 1) / 2 + 1;
+                    GridCenter = (GridSize - 1) / 2;
                     OpenGlControlMain.Invalidate();
                     break;
                 case 4:
@@ -304,7 +304,7 @@ namespace RadioWORKS
                     ViewDistance = 51000;
                     if (Globals.UnitsOfMeasurement == "US")
                     {
-                        labelMapView.Text = "25.85 Square Miles";
+                        labelMapView.Text = "24.85 Square Miles";
                     }
                     else if (Globals.UnitsOfMeasurement == "Metric")
                     {
@@ -312,7 +312,7 @@ namespace RadioWORKS
                     }
                     labelMousePointer.Text = String.Empty;
                     CoordinateMultiplicationFactor = ((double)GridSize) / ((double)OpenGLControlGridSize);
-                    GridCenter = (GridSize - 1) / 2 + 1;
+                    GridCenter = (GridSize - 1) / 2;
                     OpenGlControlMain.Invalidate();
                     break;
                 case 5:
@@ -330,7 +330,7 @@ namespace RadioWORKS
                     }
                     labelMousePointer.Text = String.Empty;
                     CoordinateMultiplicationFactor = ((double)GridSize) / ((double)OpenGLControlGridSize);
-                    GridCenter = (GridSize - 1) / 2 + 1;
+                    GridCenter = (GridSize - 1) / 2;
                     OpenGlControlMain.Invalidate();
                     break;
             }
@@ -993,7 +993,7 @@ namespace RadioWORKS
                 case 475:
                     if (Globals.UnitsOfMeasurement == "US")
                     {
-                        labelMapView.Text = "25.85 Square Miles";
+                        labelMapView.Text = "24.85 Square Miles";
                     }
                     else if (Globals.UnitsOfMeasurement == "Metric")
                     {

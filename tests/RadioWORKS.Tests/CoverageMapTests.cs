@@ -74,7 +74,7 @@ namespace RadioWORKS.Tests
 
         // The map is 495 pixels for the grid: pixel (300, 150) is grid sample (round(300 * 1185 / 495),
         // round(150 * 1185 / 495)) = column 718, row 359, tile (367, 726): 1000 + 367 - 363 = 1004 m.
-        // The readout counts steps of 0.000833333333 from sample 593: 125 east, 234 north.
+        // The readout counts steps of 0.000833333333 from sample 592: 126 east, 233 north.
         [Fact]
         public void CoverageMapShowsTheTerrainZoomsAndReadsThePointer()
         {
@@ -99,7 +99,7 @@ namespace RadioWORKS.Tests
                 Assert.True(none.R < 60 && none.R == none.G && none.G == none.B, "void " + none);
                 Assert.True(mark.R - mark.G > 60 && mark.R - mark.B > 60, "mark " + mark);
 
-                Assert.Equal("Lat: 45.694999999922 Lon: -121.395833333375 Elev: 1,004.00 Meters", map.Hover(300, 150));
+                Assert.Equal("Lat: 45.694166666589 Lon: -121.395000000042 Elev: 1,004.00 Meters", map.Hover(300, 150));
 
                 Assert.Equal("100.00 Square Kilometers", map.Text("labelMapView"));
                 foreach (string view in new[] { "80.00", "60.00", "40.00", "20.00", "20.00" })
@@ -112,19 +112,19 @@ namespace RadioWORKS.Tests
                     map.Key(Keys.PageDown);
                     Assert.Equal(view + " Square Kilometers", map.Text("labelMapView"));
                 }
-                Assert.Equal("Lat: 45.694999999922 Lon: -121.395833333375 Elev: 1,004.00 Meters", map.Hover(300, 150));
+                Assert.Equal("Lat: 45.694166666589 Lon: -121.395000000042 Elev: 1,004.00 Meters", map.Hover(300, 150));
             });
         }
 
         // US: 1300 m * 3.2808399 = 4265.09 ft; the saved 30 m shows as 98.425197 ft in the box, is
         // read back as 30 m and shown as 98.43 ft.
         // Full grid: pixel (60, 250) is column round(143.64) = 144, tile col 152, sea: 0 ft, at
-        // lon -121.5 - 449 steps, lat 45.5 - (598 - 593) steps. Pixel (470, 20) is column 1125, row
+        // lon -121.5 - 448 steps, lat 45.5 - (598 - 592) steps. Pixel (470, 20) is column 1125, row
         // 48, tile (56, 1133), the void: Unavailable.
-        // Zoom 5 (the middle 245 samples, from full row and column 470, centre 123, 245 / 495 per
+        // Zoom 5 (the middle 245 samples, from full row and column 470, centre 122, 245 / 495 per
         // pixel): pixel (300, 150) is column 148, row 74, full (544, 618), tile (552, 626):
-        // 1000 + 552 - 313 = 1239 m = 4064.96 ft, 25 steps east and 49 north; pixel (248, 248) is
-        // sample (123, 123), which shows the point itself.
+        // 1000 + 552 - 313 = 1239 m = 4064.96 ft, 26 steps east and 48 north; pixel (246, 246) is
+        // sample (122, 122), which shows the point itself.
         [Fact]
         public void PointerReadoutFollowsTheZoomUnitsSeaAndVoid()
         {
@@ -133,14 +133,16 @@ namespace RadioWORKS.Tests
                 Assert.Equal("4,265.09 Feet", map.Text("labelElevation"));
                 Assert.Equal("98.43 Feet", map.Text("labelTXHeight"));
                 Assert.Equal("62.14 Square Miles", map.Text("labelMapView"));
-                Assert.Equal("Lat: 45.495833333335 Lon: -121.874166666517 Elev: 0.00 Feet", map.Hover(60, 250));
-                Assert.Equal("Lat: 45.954166666485 Lon: -121.056666666844 Elev: Unavailable", map.Hover(470, 20));
+                Assert.Equal("Lat: 45.495000000002 Lon: -121.873333333184 Elev: 0.00 Feet", map.Hover(60, 250));
+                Assert.Equal("Lat: 45.953333333152 Lon: -121.055833333511 Elev: Unavailable", map.Hover(470, 20));
 
-                for (int level = 2; level <= 5; level++)
+                foreach (string view in new[] { "49.71", "37.28", "24.85", "12.43" })
+                {
                     map.Key(Keys.PageUp);
-                Assert.Equal("12.43 Square Miles", map.Text("labelMapView"));
-                Assert.Equal("Lat: 45.540833333317 Lon: -121.479166666675 Elev: 4,064.96 Feet", map.Hover(300, 150));
-                Assert.Equal("Lat: 45.500000000000 Lon: -121.500000000000 Elev: 4,265.09 Feet", map.Hover(248, 248));
+                    Assert.Equal(view + " Square Miles", map.Text("labelMapView"));
+                }
+                Assert.Equal("Lat: 45.539999999984 Lon: -121.478333333342 Elev: 4,064.96 Feet", map.Hover(300, 150));
+                Assert.Equal("Lat: 45.500000000000 Lon: -121.500000000000 Elev: 4,265.09 Feet", map.Hover(246, 246));
             });
         }
 

@@ -12,5 +12,6 @@ geodata=$!
 python3 -m http.server 8091 --bind 127.0.0.1 --directory stubs/Release > /dev/null 2>&1 &
 release=$!
 trap 'kill $geodata $release 2> /dev/null' EXIT
+export FONTCONFIG_FILE="$PWD/fonts.conf"
 cd src/bin/Debug/net48
 MONO_IOMAP=all mono RadioWORKS.exe

@@ -8,6 +8,7 @@ dotnet build RadioWORKS.Tests/RadioWORKS.Tests.csproj -nologo -v q
 runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net472 | head -n 1)
 out=RadioWORKS.Tests/bin/Debug/net48
 export MONO_IOMAP=all
+export FONTCONFIG_FILE="$PWD/../fonts.conf"
 # A window manager, as on a desktop: without one no window of the program ever becomes active
 twm > /dev/null 2>&1 &
 wm=$!

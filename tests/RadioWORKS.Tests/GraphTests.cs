@@ -235,7 +235,7 @@ namespace RadioWORKS.Tests
                     w.Type("textBox3DCoverageMapElevationDataTransmitterElevation", "50");
                     w.Click("button3DCoverageMap");
                     Assert.True(w.WaitFor(() => plots != null, 90000), string.Join(" | ", w.Messages));
-                    w.WaitFor(() => ChildWindowStruct.ChildWindowHandles.Count == 0);
+                    w.WaitFor(() => ChildWindowStruct.ChildWindowHandles.Count == 0 && !MainFormStructure.LineofSightGraphOperationInProgress);
 
                     Assert.Equal(1, heightBoxesListed);
                     Assert.Empty(ChildControlStruct.ChildControlHandles_textBoxSetFrequencyPoint2Height);

@@ -943,7 +943,7 @@ namespace RadioWORKS
                 }
             }
         }
-        // Function to redraw the window if transmitter height has changed
+        // Refreshes the unit labels and redraws the window when the units of measurement change
         public void RedrawNow()
         {
             // Refreshes every unit-dependent label for the current setting, then forces a full

@@ -400,6 +400,13 @@ namespace RadioWORKS
 					}
 				}
 			}
+
+			// Each open 3D coverage map refreshes its unit labels on its own thread
+			IntPtr[] ChildWindowHandles_Form3DCoverageMap = (IntPtr[])ChildWindowStruct.ChildWindowHandles_Form3DCoverageMap.ToArray(typeof(System.IntPtr));
+			for (int k = 0; k < ChildWindowHandles_Form3DCoverageMap.Length; k++) {
+				Form3DCoverageMap Map = (Form3DCoverageMap)Control.FromHandle(ChildWindowHandles_Form3DCoverageMap[k]);
+				Map.BeginInvoke(new MethodInvoker(Map.RedrawNow));
+			}
 		}
 
 		/// <summary>

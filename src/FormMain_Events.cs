@@ -669,7 +669,9 @@ namespace RadioWORKS
         private void listViewCalculatorInfo_DoubleClick(object sender, MouseEventArgs e)
         {
             // Matching is by the exact text of the focused row; text that does not match any case
-            // does nothing. The handler assumes a row has focus.
+            // does nothing, and so does Enter with no row focused, as after Ctrl+Tab to this tab.
+            if (listViewCalculatorInfo.FocusedItem == null) { return; }
+
             switch (listViewCalculatorInfo.FocusedItem.Text)
             {
                 case "Free Space":

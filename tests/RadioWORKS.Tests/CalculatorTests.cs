@@ -367,6 +367,22 @@ namespace RadioWORKS.Tests
             });
         }
 
+        // Ctrl+Tab to the Calculator Info tab leaves no row of the list focused.
+        [Fact]
+        public void EnterOnCalculatorInfoWithNoRowFocusedChangesNothing()
+        {
+            MainWindow.Run(w =>
+            {
+                w.Select("tabPathLossCalculatorInfo");
+                Assert.Null(w.Field<ListView>("listViewCalculatorInfo").FocusedItem);
+                Invoke(w.Form, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                w.Pump(100);
+                Assert.True(w.Form.Visible);
+                Assert.Same(w.Field<TabPage>("tabMainPathLossCalculators"), w.Field<TabControl>("tabControlMain").SelectedTab);
+                Assert.Same(w.Field<TabPage>("tabPathLossCalculatorInfo"), w.Field<TabControl>("tabControlPathLoss").SelectedTab);
+            });
+        }
+
         static void Expect(MainWindow w, string control, string expected)
         {
             w.WaitFor(() => w.Text(control) == expected, 10000);

@@ -146,6 +146,32 @@ namespace RadioWORKS.Tests
             });
         }
 
+        // Options switched to Metric while the map is open: its labels follow (1300 m, 30 m, and at
+        // the second zoom level 49.71 square miles, 80 square kilometres). The main window is
+        // disabled under Mono while the map is open, so Options is opened over it as its label's
+        // handler does when the main window is active (here the map is, and Mono at times leaves
+        // a dialog owned by another thread's window open after OK).
+        [Fact]
+        public void OpenMapFollowsAUnitsChangeInOptions()
+        {
+            OpenMap("US", (w, map) =>
+            {
+                map.Key(Keys.PageUp);
+                Assert.Equal("49.71 Square Miles", map.Text("labelMapView"));
+                w.WhenShown("FormConfig", f =>
+                {
+                    ((RadioButton)f.Controls.Find("radioButtonMetric", true)[0]).Checked = true;
+                    ((Button)f.Controls.Find("buttonOK", true)[0]).PerformClick();
+                });
+                w.Form.BeginInvoke(new MethodInvoker(() => new FormConfig().ShowDialog(w.Form)));
+                w.WaitFor(() => map.Text("labelMapView") != "49.71 Square Miles");
+                Assert.Equal("Metric", Globals.UnitsOfMeasurement);
+                Assert.Equal("80.00 Square Kilometers", map.Text("labelMapView"));
+                Assert.Equal("1,300.00 Meters", map.Text("labelElevation"));
+                Assert.Equal("30.00 Meters", map.Text("labelTXHeight"));
+            });
+        }
+
         /// <summary>The open Form3DCoverageMap, driven on its own thread.</summary>
         sealed class Map
         {

@@ -376,8 +376,9 @@ namespace RadioWORKS
                 // Setup the viewing volume
                 Gl.glMatrixMode(Gl.GL_PROJECTION);
                 Gl.glLoadIdentity();
-                // The far plane at 196608 lies beyond the largest ViewDistance of 128000.
-                Glu.gluPerspective(45.0, 1.0, 0.0, 196608); // This results in a vertical angle of 45 degrees and an aspect ratio of 1:1
+                // The far plane at 196608 lies beyond the largest ViewDistance of 128000. The near
+                // plane must be above zero, or every depth is the same and depth testing fails.
+                Glu.gluPerspective(45.0, 1.0, 1.0, 196608); // This results in a vertical angle of 45 degrees and an aspect ratio of 1:1
                 Gl.glMatrixMode(Gl.GL_MODELVIEW);
                 Gl.glLoadIdentity();
                 // GridSize is always odd, so (GridSize - 1) * SampleSize / 2 divides exactly. The
@@ -725,7 +726,8 @@ namespace RadioWORKS
                 // Hidden so they stay out of the screen capture, and shown again after PD.Print
                 // returns.
                 buttonPrint.Visible = false;
-                // Give the system time to repaint the screen
+                // Repaint the form without the buttons, then give the system time to repaint the screen
+                Update();
                 System.Threading.Thread.Sleep(1000);
                 // Create a graphics area on the screen
                 Graphics gScreen = this.CreateGraphics();
@@ -733,7 +735,9 @@ namespace RadioWORKS
                 Size FormSize = Size;
                 // The capture covers the whole form, border included, copied from the screen at
                 // the form's location, so anything lying over the window is captured too.
-                // PD_PrintPage draws this bitmap, so it must be set before PD.Print.
+                // PD_PrintPage draws this bitmap, so it must be set before PD.Print. The previous
+                // one is released first.
+                if (ImageInMemory != null) ImageInMemory.Dispose();
                 ImageInMemory = new Bitmap(FormSize.Width, FormSize.Height, gScreen);
                 // Make a graphics area for the bitmap
                 Graphics g = Graphics.FromImage(ImageInMemory);
@@ -743,10 +747,13 @@ namespace RadioWORKS
                 PD.PrinterSettings = PrintDialogMain.PrinterSettings;
                 // Print the document containing the bitmap
                 PD.Print();
+                g.Dispose();
+                gScreen.Dispose();
                 // Make buttons visible again
                 buttonClose.Visible = true;
                 buttonPrint.Visible = true;
             }
+            PrintDialogMain.Dispose();
         }
         // Function to handle the PrintDocument.PrintPage event
         private void PD_PrintPage(object Sender, PrintPageEventArgs e)
@@ -887,7 +894,7 @@ namespace RadioWORKS
                 {
                     // A Frequency of 0 means it has not been set. The dialog is shown first, and
                     // the launch then uses whatever Frequency and Point2Height hold when it
-                    // closes.
+                    // closes. Closed with Frequency still 0, nothing is launched.
                     if (Frequency != 0) // Has the transmitter frequency been set?
                     {
                         if (!MainFormStructure.LineofSightGraphOperationInProgress) // Line of Sight Graph window not yet active
@@ -917,6 +924,7 @@ namespace RadioWORKS
                         Form SetFrequency = new FormSetFrequency(this.Handle);
                         SetFrequency.ShowDialog(this);
                         FrequencySetInProgress = false;
+                        if (Frequency == 0) { return; }
                         if (!MainFormStructure.LineofSightGraphOperationInProgress) // Line of Sight Graph window not yet active
                         {
                             Form ActiveMainForm = MainFormStructure.ActiveMainForm;

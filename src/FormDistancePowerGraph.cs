@@ -154,7 +154,8 @@ namespace RadioWORKS
 				buttonClose.Visible = false;
 				buttonPrint.Visible = false;
 
-				// Cause a delay.
+				// Repaint the form without the buttons, then cause a delay.
+				Update();
 				System.Threading.Thread.Sleep(1000);
 
 				// Get full size of form (screen).
@@ -162,7 +163,8 @@ namespace RadioWORKS
 				FormGraphics = CreateGraphics();
 				Size FormSize = this.Size;
 
-				// Copy graphics from screen into bitmap.
+				// Copy graphics from screen into bitmap, releasing the previous one.
+				if (ImageInMemory != null) ImageInMemory.Dispose();
 				ImageInMemory = new Bitmap(FormSize.Width, FormSize.Height, FormGraphics);
 				Graphics MemoryGraphics = Graphics.FromImage(ImageInMemory);
 				// This copies the screen pixels at the form's outer bounds, so whatever is drawn
@@ -173,11 +175,14 @@ namespace RadioWORKS
 
 				// Print bitmap from memory.
 				PD.Print();
+				MemoryGraphics.Dispose();
+				FormGraphics.Dispose();
 
 				// Restore buttons.
 				buttonClose.Visible = true;
 				buttonPrint.Visible = true;
 			}
+			PPD.Dispose();
 		}
 
 		private void PD_PrintPage(object Sender, System.Drawing.Printing.PrintPageEventArgs e)

@@ -19,8 +19,8 @@ namespace RadioWORKS
 
 		/// <summary>
 		/// ContextInfo must match a tab name exactly. The first match loads its file and returns.
-		/// The file names are relative paths, so they resolve against the current working
-		/// directory. Only IOException is swallowed, so a missing file just leaves the box empty.
+		/// The files are read from the program's folder, whatever the working directory. Only
+		/// IOException is swallowed, so a missing file just leaves the box empty.
 		/// </summary>
 		public FormHelp(string ContextInfo)
 		{
@@ -33,7 +33,7 @@ namespace RadioWORKS
 			{
 				try
 				{
-					this.richTextBoxHelp.LoadFile("FrequencyInformation.rtf");
+					this.richTextBoxHelp.LoadFile(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FrequencyInformation.rtf"));
 				}
 				catch (System.IO.IOException)
 				{
@@ -44,7 +44,7 @@ namespace RadioWORKS
 			{
 				try
 				{
-					this.richTextBoxHelp.LoadFile("CalculatorInfo.rtf");
+					this.richTextBoxHelp.LoadFile(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CalculatorInfo.rtf"));
 				}
 				catch (System.IO.IOException)
 				{
@@ -55,7 +55,7 @@ namespace RadioWORKS
 			{
 				try
 				{
-					this.richTextBoxHelp.LoadFile("FreeSpaceModel.rtf");
+					this.richTextBoxHelp.LoadFile(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FreeSpaceModel.rtf"));
 				}
 				catch (System.IO.IOException)
 				{
@@ -66,7 +66,7 @@ namespace RadioWORKS
 			{
 				try
 				{
-					this.richTextBoxHelp.LoadFile("ITUTerrainModel.rtf");
+					this.richTextBoxHelp.LoadFile(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ITUTerrainModel.rtf"));
 				}
 				catch (System.IO.IOException)
 				{
@@ -77,7 +77,7 @@ namespace RadioWORKS
 			{
 				try
 				{
-					this.richTextBoxHelp.LoadFile("WeissbergerModel.rtf");
+					this.richTextBoxHelp.LoadFile(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WeissbergerModel.rtf"));
 				}
 				catch (System.IO.IOException)
 				{
@@ -88,7 +88,7 @@ namespace RadioWORKS
 			{
 				try
 				{
-					this.richTextBoxHelp.LoadFile("HataUrbanModel.rtf");
+					this.richTextBoxHelp.LoadFile(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HataUrbanModel.rtf"));
 				}
 				catch (System.IO.IOException)
 				{
@@ -99,7 +99,7 @@ namespace RadioWORKS
 			{
 				try
 				{
-					this.richTextBoxHelp.LoadFile("HataSuburbanModel.rtf");
+					this.richTextBoxHelp.LoadFile(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HataSuburbanModel.rtf"));
 				}
 				catch (System.IO.IOException)
 				{
@@ -110,7 +110,7 @@ namespace RadioWORKS
 			{
 				try
 				{
-					this.richTextBoxHelp.LoadFile("HataOpenModel.rtf");
+					this.richTextBoxHelp.LoadFile(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HataOpenModel.rtf"));
 				}
 				catch (System.IO.IOException)
 				{
@@ -121,7 +121,7 @@ namespace RadioWORKS
 			{
 				try
 				{
-					this.richTextBoxHelp.LoadFile("HataExtendedModel.rtf");
+					this.richTextBoxHelp.LoadFile(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HataExtendedModel.rtf"));
 				}
 				catch (System.IO.IOException)
 				{
@@ -132,7 +132,7 @@ namespace RadioWORKS
 			{
 				try
 				{
-					this.richTextBoxHelp.LoadFile("COSTWIModel.rtf");
+					this.richTextBoxHelp.LoadFile(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "COSTWIModel.rtf"));
 				}
 				catch (System.IO.IOException)
 				{
@@ -143,7 +143,7 @@ namespace RadioWORKS
 			{
 				try
 				{
-					this.richTextBoxHelp.LoadFile("COSTWILoSModel.rtf");
+					this.richTextBoxHelp.LoadFile(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "COSTWILoSModel.rtf"));
 				}
 				catch (System.IO.IOException)
 				{
@@ -154,7 +154,7 @@ namespace RadioWORKS
 			{
 				try
 				{
-					this.richTextBoxHelp.LoadFile("DistancePowerPrediction.rtf");
+					this.richTextBoxHelp.LoadFile(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DistancePowerPrediction.rtf"));
 				}
 				catch (System.IO.IOException)
 				{
@@ -165,7 +165,7 @@ namespace RadioWORKS
 			{
 				try
 				{
-					this.richTextBoxHelp.LoadFile("AntennaLengthFrequencyCalculator.rtf");
+					this.richTextBoxHelp.LoadFile(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AntennaLengthFrequencyCalculator.rtf"));
 				}
 				catch (System.IO.IOException)
 				{
@@ -176,7 +176,7 @@ namespace RadioWORKS
 			{
 				try
 				{
-					this.richTextBoxHelp.LoadFile("DishPropertiesCalculator.rtf");
+					this.richTextBoxHelp.LoadFile(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DishPropertiesCalculator.rtf"));
 				}
 				catch (System.IO.IOException)
 				{
@@ -187,7 +187,7 @@ namespace RadioWORKS
 			{
 				try
 				{
-					this.richTextBoxHelp.LoadFile("3DCoverageMapElevationData.rtf");
+					this.richTextBoxHelp.LoadFile(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "3DCoverageMapElevationData.rtf"));
 				}
 				catch (System.IO.IOException)
 				{
@@ -198,7 +198,7 @@ namespace RadioWORKS
 			{
 				try
 				{
-					this.richTextBoxHelp.LoadFile("LineofSightGraph.rtf");
+					this.richTextBoxHelp.LoadFile(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LineofSightGraph.rtf"));
 				}
 				catch (System.IO.IOException)
 				{
@@ -213,7 +213,7 @@ namespace RadioWORKS
 			}
 			try
 			{
-				this.richTextBoxHelp.LoadFile("HelpNotAvailable.rtf");
+				this.richTextBoxHelp.LoadFile(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HelpNotAvailable.rtf"));
 			}
 			catch (System.IO.IOException)
 			{

@@ -158,7 +158,11 @@ namespace RadioWORKS
 				// record into its fields and "::" splits the stored records from each other; a
 				// name holding either would break both lookups and reloading. For example,
 				// "Hill##2" is saved as "Hill2".
-				comboBox3DCoverageMapElevationDataSavedPoints.Text = comboBox3DCoverageMapElevationDataSavedPoints.Text.Replace("::", "").Replace("##", "");
+				// The drop-downs are changed on the UI thread, which owns them.
+				this.Invoke(new MethodInvoker(delegate
+				{
+					comboBox3DCoverageMapElevationDataSavedPoints.Text = comboBox3DCoverageMapElevationDataSavedPoints.Text.Replace("::", "").Replace("##", "");
+				}));
 				if (comboBox3DCoverageMapElevationDataSavedPoints.Items.Contains(comboBox3DCoverageMapElevationDataSavedPoints.Text))
 				{
 					DialogResult Response = MessageBox.Show(System.Windows.Forms.Form.ActiveForm, "Saved point \"" + comboBox3DCoverageMapElevationDataSavedPoints.Text +
@@ -176,7 +180,7 @@ namespace RadioWORKS
 							// also match "Hilltop##...". The comparison is ordinal, so it is exact
 							// and case-sensitive whatever the culture.
 							if (GeographicDataSavedPoints[i].ToString().StartsWith(comboBox3DCoverageMapElevationDataSavedPoints.Text + "##", StringComparison.Ordinal))
-							{ GeographicDataSavedPoints.RemoveAt(i); }
+							{ GeographicDataSavedPoints.RemoveAt(i); i--; }
 						}
 						// Each record is laid out as name##latitude##longitude##elevation, and
 						// SelectedIndexChanged reads it back by the same positions. N18 writes 18
@@ -201,9 +205,13 @@ namespace RadioWORKS
 						"##" + string.Format("{0:N18}", ActiveLongitude) + "##" + ActiveTransmitterElevation);
 					// Only a new name is added to the three drop-downs. This keeps the
 					// line-of-sight selectors listing the same points as this box.
-					comboBox3DCoverageMapElevationDataSavedPoints.Items.Add(comboBox3DCoverageMapElevationDataSavedPoints.Text);
-					comboBoxLineofSightGraphSavedPoints1.Items.Add(comboBox3DCoverageMapElevationDataSavedPoints.Text);
-					comboBoxLineofSightGraphSavedPoints2.Items.Add(comboBox3DCoverageMapElevationDataSavedPoints.Text);
+					// The drop-downs are changed on the UI thread, which owns them.
+					this.Invoke(new MethodInvoker(delegate
+					{
+						comboBox3DCoverageMapElevationDataSavedPoints.Items.Add(comboBox3DCoverageMapElevationDataSavedPoints.Text);
+						comboBoxLineofSightGraphSavedPoints1.Items.Add(comboBox3DCoverageMapElevationDataSavedPoints.Text);
+						comboBoxLineofSightGraphSavedPoints2.Items.Add(comboBox3DCoverageMapElevationDataSavedPoints.Text);
+					}));
 
 				}
 				// The whole in-memory list is written after every change, so the file always
@@ -248,7 +256,7 @@ namespace RadioWORKS
 					for (int i = 0; i < GeographicDataSavedPoints.Count; i++)
 					{
 						if (GeographicDataSavedPoints[i].ToString().StartsWith(comboBox3DCoverageMapElevationDataSavedPoints.Text + "##", StringComparison.Ordinal))
-						{ GeographicDataSavedPoints.RemoveAt(i); }
+						{ GeographicDataSavedPoints.RemoveAt(i); i--; }
 					}
 
 				}
@@ -267,19 +275,23 @@ namespace RadioWORKS
 				// lists.
 				string ActivePoint = comboBox3DCoverageMapElevationDataSavedPoints.Text;
 
-				comboBox3DCoverageMapElevationDataSavedPoints.Items.Remove(ActivePoint);
-				// The text is cleared only if the box still shows the deleted name, so a selector
-				// showing a different point keeps it.
-				if (comboBox3DCoverageMapElevationDataSavedPoints.Text == ActivePoint)
-				{ this.BeginInvoke(ComboBoxOperationsInThread, new object[] { comboBox3DCoverageMapElevationDataSavedPoints, false, false, true, string.Empty }); }
+				// The drop-downs are changed on the UI thread, which owns them.
+				this.Invoke(new MethodInvoker(delegate
+				{
+					comboBox3DCoverageMapElevationDataSavedPoints.Items.Remove(ActivePoint);
+					// The text is cleared only if the box still shows the deleted name, so a selector
+					// showing a different point keeps it.
+					if (comboBox3DCoverageMapElevationDataSavedPoints.Text == ActivePoint)
+					{ this.BeginInvoke(ComboBoxOperationsInThread, new object[] { comboBox3DCoverageMapElevationDataSavedPoints, false, false, true, string.Empty }); }
 
-				comboBoxLineofSightGraphSavedPoints1.Items.Remove(ActivePoint);
-				if (comboBoxLineofSightGraphSavedPoints1.Text == ActivePoint)
-				{ this.BeginInvoke(ComboBoxOperationsInThread, new object[] { comboBoxLineofSightGraphSavedPoints1, false, false, true, string.Empty }); }
+					comboBoxLineofSightGraphSavedPoints1.Items.Remove(ActivePoint);
+					if (comboBoxLineofSightGraphSavedPoints1.Text == ActivePoint)
+					{ this.BeginInvoke(ComboBoxOperationsInThread, new object[] { comboBoxLineofSightGraphSavedPoints1, false, false, true, string.Empty }); }
 
-				comboBoxLineofSightGraphSavedPoints2.Items.Remove(ActivePoint);
-				if (comboBoxLineofSightGraphSavedPoints2.Text == ActivePoint)
-				{ this.BeginInvoke(ComboBoxOperationsInThread, new object[] { comboBoxLineofSightGraphSavedPoints2, false, false, true, string.Empty }); }
+					comboBoxLineofSightGraphSavedPoints2.Items.Remove(ActivePoint);
+					if (comboBoxLineofSightGraphSavedPoints2.Text == ActivePoint)
+					{ this.BeginInvoke(ComboBoxOperationsInThread, new object[] { comboBoxLineofSightGraphSavedPoints2, false, false, true, string.Empty }); }
+				}));
 				WriteGeographicDataSavedPointsToConfigFile();
 				// The shown values no longer match any saved point once their point is deleted.
 				Current3DCoverageMapElevationDataSavedPoint_Invalidate(new object(), new EventArgs());

@@ -358,7 +358,11 @@ namespace RadioWORKS
             this.BeginInvoke(StatusUpdate, labelLineofSightGraphStatus, "Saving Point...");
             // "##" separates the fields of a stored record and is stripped from the name, so a
             // name can never add or shift fields. "::" is stripped in the same way.
-            comboBoxLineofSightGraphSavedPoints1.Text = comboBoxLineofSightGraphSavedPoints1.Text.Replace("::", "").Replace("##", "");
+            // The drop-downs are changed on the UI thread, which owns them.
+            this.Invoke(new MethodInvoker(delegate
+            {
+                comboBoxLineofSightGraphSavedPoints1.Text = comboBoxLineofSightGraphSavedPoints1.Text.Replace("::", "").Replace("##", "");
+            }));
             // The existence check runs against the drop-down items, not against the stored
             // records, so the two lists must hold the same names.
             if (comboBoxLineofSightGraphSavedPoints1.Items.Contains(comboBoxLineofSightGraphSavedPoints1.Text))
@@ -373,7 +377,7 @@ namespace RadioWORKS
                         // match a record for "Hill2".
                         if (GeographicDataSavedPoints[i].ToString().StartsWith(comboBoxLineofSightGraphSavedPoints1.Text + "##") == true)
                         {
-                            GeographicDataSavedPoints.RemoveAt(i);
+                            GeographicDataSavedPoints.RemoveAt(i); i--;
                         }
 
                     }
@@ -400,9 +404,13 @@ namespace RadioWORKS
                 // point list offers the same names.
                 GeographicDataSavedPoints.Add(comboBoxLineofSightGraphSavedPoints1.Text + "##" + string.Format("{0:N18}", Latitude) + "##" + string.Format("{0:N18}", Longitude) + "##" + GeographicPoint_TransmitterElevation);
                 // Update the coverage map dropdown list to match here also
-                comboBox3DCoverageMapElevationDataSavedPoints.Items.Add(comboBoxLineofSightGraphSavedPoints1.Text);
-                comboBoxLineofSightGraphSavedPoints1.Items.Add(comboBoxLineofSightGraphSavedPoints1.Text);
-                comboBoxLineofSightGraphSavedPoints2.Items.Add(comboBoxLineofSightGraphSavedPoints1.Text);
+                // The drop-downs are changed on the UI thread, which owns them.
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    comboBox3DCoverageMapElevationDataSavedPoints.Items.Add(comboBoxLineofSightGraphSavedPoints1.Text);
+                    comboBoxLineofSightGraphSavedPoints1.Items.Add(comboBoxLineofSightGraphSavedPoints1.Text);
+                    comboBoxLineofSightGraphSavedPoints2.Items.Add(comboBoxLineofSightGraphSavedPoints1.Text);
+                }));
             }
             // The config file is rewritten only after the in-memory list has changed. The declined
             // and invalid paths return before this point.
@@ -563,7 +571,11 @@ namespace RadioWORKS
             // User input has completed validation: Save point
             this.BeginInvoke(StatusUpdate, labelLineofSightGraphStatus, "Saving Point...");
             // Separators are stripped for the same reason as in the start point save.
-            comboBoxLineofSightGraphSavedPoints2.Text = comboBoxLineofSightGraphSavedPoints2.Text.Replace("::", "").Replace("##", "");
+            // The drop-downs are changed on the UI thread, which owns them.
+            this.Invoke(new MethodInvoker(delegate
+            {
+                comboBoxLineofSightGraphSavedPoints2.Text = comboBoxLineofSightGraphSavedPoints2.Text.Replace("::", "").Replace("##", "");
+            }));
             if (comboBoxLineofSightGraphSavedPoints2.Items.Contains(comboBoxLineofSightGraphSavedPoints2.Text))
             {
                 DialogResult DialogResult = MessageBox.Show(ActiveForm, "Saved point \"" + comboBoxLineofSightGraphSavedPoints2.Text + "\" already exists! Are you sure you want to overwrite it with the currently displayed point / elevation data?", "RadioWORKS", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -575,7 +587,7 @@ namespace RadioWORKS
                         // Matches the whole name followed by the field separator.
                         if (GeographicDataSavedPoints[i].ToString().StartsWith(comboBoxLineofSightGraphSavedPoints2.Text + "##") == true)
                         {
-                            GeographicDataSavedPoints.RemoveAt(i);
+                            GeographicDataSavedPoints.RemoveAt(i); i--;
                         }
 
                     }
@@ -596,9 +608,13 @@ namespace RadioWORKS
                 // New names go to both line-of-sight lists and to the coverage map list.
                 GeographicDataSavedPoints.Add(comboBoxLineofSightGraphSavedPoints2.Text + "##" + string.Format("{0:N18}", Latitude) + "##" + string.Format("{0:N18}", Longitude) + "##" + GeographicPoint_TransmitterElevation);
                 // Update the coverage map dropdown list to match here also
-                comboBox3DCoverageMapElevationDataSavedPoints.Items.Add(comboBoxLineofSightGraphSavedPoints2.Text);
-                comboBoxLineofSightGraphSavedPoints1.Items.Add(comboBoxLineofSightGraphSavedPoints2.Text);
-                comboBoxLineofSightGraphSavedPoints2.Items.Add(comboBoxLineofSightGraphSavedPoints2.Text);
+                // The drop-downs are changed on the UI thread, which owns them.
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    comboBox3DCoverageMapElevationDataSavedPoints.Items.Add(comboBoxLineofSightGraphSavedPoints2.Text);
+                    comboBoxLineofSightGraphSavedPoints1.Items.Add(comboBoxLineofSightGraphSavedPoints2.Text);
+                    comboBoxLineofSightGraphSavedPoints2.Items.Add(comboBoxLineofSightGraphSavedPoints2.Text);
+                }));
             }
             // Persisted only after the list has changed.
             WriteGeographicDataSavedPointsToConfigFile();
@@ -648,7 +664,7 @@ namespace RadioWORKS
                     // Every record whose name field matches exactly is a target.
                     if (GeographicDataSavedPoints[i].ToString().StartsWith(comboBoxLineofSightGraphSavedPoints1.Text + "##") == true)
                     {
-                        GeographicDataSavedPoints.RemoveAt(i);
+                        GeographicDataSavedPoints.RemoveAt(i); i--;
                     }
                 }
             }
@@ -676,32 +692,36 @@ namespace RadioWORKS
 
             // Removing an item that is not present has no effect, so every list can be cleaned up
             // without checks.
-            comboBox3DCoverageMapElevationDataSavedPoints.Items.Remove(SavedPointToRemove);
+            // The drop-downs are changed on the UI thread, which owns them.
+            this.Invoke(new MethodInvoker(delegate
+            {
+                comboBox3DCoverageMapElevationDataSavedPoints.Items.Remove(SavedPointToRemove);
 
-            // The text is checked again after removal, and the drop-down is reset only if it still
-            // shows the deleted name.
-            if (comboBox3DCoverageMapElevationDataSavedPoints.Text == SavedPointToRemove)
-            {
+                // The text is checked again after removal, and the drop-down is reset only if it still
+                // shows the deleted name.
+                if (comboBox3DCoverageMapElevationDataSavedPoints.Text == SavedPointToRemove)
+                {
+                    // Set the saved point drop-down back to its default
+                    DelegateComboBoxOperations ComboBoxUpdate = new DelegateComboBoxOperations(DelegateInstance_ComboBoxOperations);
+                    this.BeginInvoke(ComboBoxUpdate, comboBox3DCoverageMapElevationDataSavedPoints, false, false, true, string.Empty);
+                }
+                // The name is removed from both line-of-sight drop-downs so they stay in step with the
+                // stored records.
+                comboBoxLineofSightGraphSavedPoints1.Items.Remove(SavedPointToRemove);
                 // Set the saved point drop-down back to its default
-                DelegateComboBoxOperations ComboBoxUpdate = new DelegateComboBoxOperations(DelegateInstance_ComboBoxOperations);
-                this.BeginInvoke(ComboBoxUpdate, comboBox3DCoverageMapElevationDataSavedPoints, false, false, true, string.Empty);
-            }
-            // The name is removed from both line-of-sight drop-downs so they stay in step with the
-            // stored records.
-            comboBoxLineofSightGraphSavedPoints1.Items.Remove(SavedPointToRemove);
-            // Set the saved point drop-down back to its default
-            if (comboBoxLineofSightGraphSavedPoints1.Text == SavedPointToRemove)
-            {
-                DelegateComboBoxOperations ComboBoxUpdate = new DelegateComboBoxOperations(DelegateInstance_ComboBoxOperations);
-                this.BeginInvoke(ComboBoxUpdate, comboBoxLineofSightGraphSavedPoints1, false, false, true, string.Empty);
-            }
-            comboBoxLineofSightGraphSavedPoints2.Items.Remove(SavedPointToRemove);
-            // Set the saved point drop-down back to its default
-            if (comboBoxLineofSightGraphSavedPoints2.Text == SavedPointToRemove)
-            {
-                DelegateComboBoxOperations ComboBoxUpdate = new DelegateComboBoxOperations(DelegateInstance_ComboBoxOperations);
-                this.BeginInvoke(ComboBoxUpdate, comboBoxLineofSightGraphSavedPoints2, false, false, true, string.Empty);
-            }
+                if (comboBoxLineofSightGraphSavedPoints1.Text == SavedPointToRemove)
+                {
+                    DelegateComboBoxOperations ComboBoxUpdate = new DelegateComboBoxOperations(DelegateInstance_ComboBoxOperations);
+                    this.BeginInvoke(ComboBoxUpdate, comboBoxLineofSightGraphSavedPoints1, false, false, true, string.Empty);
+                }
+                comboBoxLineofSightGraphSavedPoints2.Items.Remove(SavedPointToRemove);
+                // Set the saved point drop-down back to its default
+                if (comboBoxLineofSightGraphSavedPoints2.Text == SavedPointToRemove)
+                {
+                    DelegateComboBoxOperations ComboBoxUpdate = new DelegateComboBoxOperations(DelegateInstance_ComboBoxOperations);
+                    this.BeginInvoke(ComboBoxUpdate, comboBoxLineofSightGraphSavedPoints2, false, false, true, string.Empty);
+                }
+            }));
             // The file is written after the records and all three drop-downs have been cleaned up.
             WriteGeographicDataSavedPointsToConfigFile();
 

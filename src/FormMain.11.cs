@@ -67,7 +67,7 @@ namespace RadioWORKS
 					// by "##".
 					if (GeographicDataSavedPoints[i].ToString().StartsWith(comboBoxLineofSightGraphSavedPoints2.Text + "##", StringComparison.Ordinal))
 					{
-						GeographicDataSavedPoints.RemoveAt(i);
+						GeographicDataSavedPoints.RemoveAt(i); i--;
 					}
 				}
 			}
@@ -101,45 +101,49 @@ namespace RadioWORKS
 				Current3DCoverageMapElevationDataSavedPoint_Invalidate(new object(), new EventArgs());
 
 
-			comboBox3DCoverageMapElevationDataSavedPoints.Items.Remove(RemovedItemName);
-			// The text is cleared only if the box still shows the deleted name. Other boxes keep
-			// their own selections.
-			if (comboBox3DCoverageMapElevationDataSavedPoints.Text == RemovedItemName)
+			// The drop-downs are changed on the UI thread, which owns them.
+			this.Invoke(new MethodInvoker(delegate
 			{
-				object[] ClearComboBoxText = {
-												 comboBox3DCoverageMapElevationDataSavedPoints,
-												 false,
-												 false,
-												 true,
-												 String.Empty
-											 };
-				this.BeginInvoke(DelegateInstance_ComboBoxOperations, ClearComboBoxText);
-			}
-			// The point can appear in all three lists, so each one is updated separately.
-			comboBoxLineofSightGraphSavedPoints1.Items.Remove(RemovedItemName);
-			if (comboBoxLineofSightGraphSavedPoints1.Text == RemovedItemName)
-			{
-				object[] ClearComboBoxText = {
-												 comboBoxLineofSightGraphSavedPoints1,
-												 false,
-												 false,
-												 true,
-												 String.Empty
-											 };
-				this.BeginInvoke(DelegateInstance_ComboBoxOperations, ClearComboBoxText);
-			}
-			comboBoxLineofSightGraphSavedPoints2.Items.Remove(RemovedItemName);
-			if (comboBoxLineofSightGraphSavedPoints2.Text == RemovedItemName)
-			{
-				object[] ClearComboBoxText = {
-												 comboBoxLineofSightGraphSavedPoints2,
-												 false,
-												 false,
-												 true,
-												 String.Empty
-											 };
-				this.BeginInvoke(DelegateInstance_ComboBoxOperations, ClearComboBoxText);
-			}
+				comboBox3DCoverageMapElevationDataSavedPoints.Items.Remove(RemovedItemName);
+				// The text is cleared only if the box still shows the deleted name. Other boxes keep
+				// their own selections.
+				if (comboBox3DCoverageMapElevationDataSavedPoints.Text == RemovedItemName)
+				{
+					object[] ClearComboBoxText = {
+													 comboBox3DCoverageMapElevationDataSavedPoints,
+													 false,
+													 false,
+													 true,
+													 String.Empty
+												 };
+					this.BeginInvoke(DelegateInstance_ComboBoxOperations, ClearComboBoxText);
+				}
+				// The point can appear in all three lists, so each one is updated separately.
+				comboBoxLineofSightGraphSavedPoints1.Items.Remove(RemovedItemName);
+				if (comboBoxLineofSightGraphSavedPoints1.Text == RemovedItemName)
+				{
+					object[] ClearComboBoxText = {
+													 comboBoxLineofSightGraphSavedPoints1,
+													 false,
+													 false,
+													 true,
+													 String.Empty
+												 };
+					this.BeginInvoke(DelegateInstance_ComboBoxOperations, ClearComboBoxText);
+				}
+				comboBoxLineofSightGraphSavedPoints2.Items.Remove(RemovedItemName);
+				if (comboBoxLineofSightGraphSavedPoints2.Text == RemovedItemName)
+				{
+					object[] ClearComboBoxText = {
+													 comboBoxLineofSightGraphSavedPoints2,
+													 false,
+													 false,
+													 true,
+													 String.Empty
+												 };
+					this.BeginInvoke(DelegateInstance_ComboBoxOperations, ClearComboBoxText);
+				}
+			}));
 
 			// The config file is written after the in-memory list changes, so the file matches
 			// what the user now sees.
@@ -403,11 +407,13 @@ namespace RadioWORKS
 				//Open the file for reading
 				try
 				{
-					FileStream DataCacheFile = new FileStream(DataCacheDirectoryName_Points + "\\" + DataCacheFileName, FileMode.Open, FileAccess.Read);
-					XmlSerializer ReadSerializer = new XmlSerializer(typeof(GetPointElevationResponseObject));
-					//And deserialize.
-					ResponseData = (GetPointElevationResponseObject)ReadSerializer.Deserialize(DataCacheFile);
-					DataCacheFile.Close();
+					using (FileStream DataCacheFile = new FileStream(DataCacheDirectoryName_Points + "\\" + DataCacheFileName, FileMode.Open, FileAccess.Read))
+					{
+						XmlSerializer ReadSerializer = new XmlSerializer(typeof(GetPointElevationResponseObject));
+						//And deserialize.
+						ResponseData = (GetPointElevationResponseObject)ReadSerializer.Deserialize(DataCacheFile);
+						DataCacheFile.Close();
+					}
 				}
 				catch (Exception)
 				{
@@ -473,11 +479,13 @@ namespace RadioWORKS
 				//Open the file for reading
 				try
 				{
-					FileStream DataCacheFile = new FileStream(DataCacheDirectoryName_Grids + "\\" + DataCacheFileName, FileMode.Open, FileAccess.Read);
-					XmlSerializer ReadSerializer = new XmlSerializer(typeof(GetElevationGridResponseObject));
-					//And deserialize.
-					ResponseData = (GetElevationGridResponseObject)ReadSerializer.Deserialize(DataCacheFile);
-					DataCacheFile.Close();
+					using (FileStream DataCacheFile = new FileStream(DataCacheDirectoryName_Grids + "\\" + DataCacheFileName, FileMode.Open, FileAccess.Read))
+					{
+						XmlSerializer ReadSerializer = new XmlSerializer(typeof(GetElevationGridResponseObject));
+						//And deserialize.
+						ResponseData = (GetElevationGridResponseObject)ReadSerializer.Deserialize(DataCacheFile);
+						DataCacheFile.Close();
+					}
 				}
 				catch (Exception)
 				{
@@ -538,11 +546,13 @@ namespace RadioWORKS
 				//Open the file for reading
 				try
 				{
-					FileStream DataCacheFile = new FileStream(DataCacheDirectoryName_Lines + "\\" + DataCacheFileName, FileMode.Open, FileAccess.Read);
-					XmlSerializer ReadSerializer = new XmlSerializer(typeof(GetElevationLineResponseObject));
-					//And deserialize.
-					ResponseData = (GetElevationLineResponseObject)ReadSerializer.Deserialize(DataCacheFile);
-					DataCacheFile.Close();
+					using (FileStream DataCacheFile = new FileStream(DataCacheDirectoryName_Lines + "\\" + DataCacheFileName, FileMode.Open, FileAccess.Read))
+					{
+						XmlSerializer ReadSerializer = new XmlSerializer(typeof(GetElevationLineResponseObject));
+						//And deserialize.
+						ResponseData = (GetElevationLineResponseObject)ReadSerializer.Deserialize(DataCacheFile);
+						DataCacheFile.Close();
+					}
 				}
 				catch (Exception)
 				{
@@ -603,11 +613,13 @@ namespace RadioWORKS
 				//Open the file for reading
 				try
 				{
-					FileStream DataCacheFile = new FileStream(DataCacheDirectoryName_Distances + "\\" + DataCacheFileName, FileMode.Open, FileAccess.Read);
-					XmlSerializer ReadSerializer = new XmlSerializer(typeof(GetLineDistanceResponseObject));
-					//And deserialize.
-					ResponseData = (GetLineDistanceResponseObject)ReadSerializer.Deserialize(DataCacheFile);
-					DataCacheFile.Close();
+					using (FileStream DataCacheFile = new FileStream(DataCacheDirectoryName_Distances + "\\" + DataCacheFileName, FileMode.Open, FileAccess.Read))
+					{
+						XmlSerializer ReadSerializer = new XmlSerializer(typeof(GetLineDistanceResponseObject));
+						//And deserialize.
+						ResponseData = (GetLineDistanceResponseObject)ReadSerializer.Deserialize(DataCacheFile);
+						DataCacheFile.Close();
+					}
 				}
 				catch (Exception)
 				{

@@ -233,6 +233,11 @@ namespace RadioWORKS
 					// use the plain ToolTip.
 					Globals.ValidatedTextboxInput = Convert.ToInt32(TextBox.Text);
 				}
+				catch (OverflowException) {
+					// A whole number beyond the int range is clamped to the nearest int, which lies
+					// outside every field's bounds, so the range message below is shown.
+					Globals.ValidatedTextboxInput = TextBox.Text.Trim().StartsWith("-") ? int.MinValue : int.MaxValue;
+				}
 				catch (FormatException) {
 					PathLossVariable = 0;
 					string msg = string.Empty;
@@ -279,6 +284,7 @@ namespace RadioWORKS
 			// The configuration dialog is modal and owned by whichever form is active at the time.
 			Form frm = new FormConfig();
 			frm.ShowDialog(Form.ActiveForm);
+			frm.Dispose();
 		}
 
 		private void RegisterTextBoxEnterHandlers()

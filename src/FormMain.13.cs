@@ -198,6 +198,7 @@ namespace RadioWORKS
         {
             Form form = new FormWeissbergerDetails();
             form.ShowDialog(Form.ActiveForm);
+            form.Dispose();
         }
 
         private void buttonWeissbergerCalculate_Click(object sender, EventArgs e)

@@ -203,6 +203,8 @@ namespace RadioWORKS
 			{
 				Globals.UpdateOperationInProgress = true;
 				Thread UpdateThread = new Thread(InstallUpdate);
+				// The save dialog InstallUpdate shows needs a single-threaded apartment.
+				UpdateThread.SetApartmentState(ApartmentState.STA);
 				UpdateThread.Start();
 				return;
 			}

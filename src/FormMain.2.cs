@@ -40,11 +40,11 @@ namespace RadioWORKS
             DataCacheDirectoryName_Lines = DataCacheDirectoryName + "\\Lines";
             DataCacheDirectoryName_Distances = DataCacheDirectoryName + "\\Distances";
 
-            // On first run the per-user config is seeded from the template. The relative path
-            // resolves against the current working directory, so the template must sit there.
+            // On first run the per-user config is seeded from the template beside the program,
+            // whatever the working directory.
             if (!File.Exists(Globals.UserDataRoot + "\\RadioWORKS.exe.config"))
             {
-                File.Copy("TEMPLATE.config", Globals.UserDataRoot + "\\RadioWORKS.exe.config");
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TEMPLATE.config"), Globals.UserDataRoot + "\\RadioWORKS.exe.config");
             }
 
             // Opens the per-user copy instead of the config beside the executable, so reads and

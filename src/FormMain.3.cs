@@ -966,9 +966,8 @@ namespace RadioWORKS
             // Load Instructions Document
             try
             {
-                // The relative path is resolved against the process's current working directory,
-                // not the executable's folder.
-                richTextBoxInstructions.LoadFile("Instructions.rtf");
+                // The document is read from the program's folder, whatever the working directory.
+                richTextBoxInstructions.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Instructions.rtf"));
             }
             catch (System.IO.IOException) { }
 

@@ -54,13 +54,13 @@ namespace RadioWORKS {
             if (FormMain.DistanceEnabled_ITUTerrain) {
                 fresnelRadius = 0.0;
                 // When both obstruction distances are given, the radius is 17.3·√(d1·d2 / (f·d)).
-                // When their product is zero or negative, the fallback expression reduces to
-                // 17.3·√(1/(2f)), which does not depend on the distance. At 1 GHz that is about
-                // 12.23.
+                // When their product is zero or negative, the obstruction is taken at mid-path,
+                // d1 = d2 = d/2, which gives 17.3·√(d/(4f)). At 1 GHz over 1.609344 km that is
+                // about 10.97.
                 if (obstructionDistance1 * obstructionDistance2 > 0.0)
                     fresnelRadius = 17.3 * Math.Sqrt(obstructionDistance1 * obstructionDistance2 / (frequency * distance));
                 else
-                    fresnelRadius = 17.3 * Math.Sqrt(distance / 2.0 / (frequency * distance));
+                    fresnelRadius = 17.3 * Math.Sqrt(distance / 2.0 * (distance / 2.0) / (frequency * distance));
                 clearance = linkHeight - obstructionHeight;
                 // A negative clearance, where the obstruction is above the link, makes the ratio
                 // negative and so raises the added loss above 10 dB.
@@ -105,7 +105,7 @@ namespace RadioWORKS {
                         if (obstructionDistance1 * obstructionDistance2 > 0.0)
                             fresnelRadius = 17.3 * Math.Sqrt(obstructionDistance1 * obstructionDistance2 / (frequency * distance));
                         else
-                            fresnelRadius = 17.3 * Math.Sqrt(distance / 2.0 / (frequency * distance));
+                            fresnelRadius = 17.3 * Math.Sqrt(distance / 2.0 * (distance / 2.0) / (frequency * distance));
                         clearance = linkHeight - obstructionHeight;
                         normalizedClearance = clearance / fresnelRadius;
                         freeSpaceLoss = 20.0 * Math.Log10(frequency * 1000000000.0) + 20.0 * Math.Log10(distance * 1000.0) - 147.56;
@@ -135,7 +135,7 @@ namespace RadioWORKS {
                         if (obstructionDistance1 * obstructionDistance2 > 0.0)
                             fresnelRadius = 17.3 * Math.Sqrt(obstructionDistance1 * obstructionDistance2 / (frequency * distance));
                         else
-                            fresnelRadius = 17.3 * Math.Sqrt(distance / 2.0 / (frequency * distance));
+                            fresnelRadius = 17.3 * Math.Sqrt(distance / 2.0 * (distance / 2.0) / (frequency * distance));
                         clearance = linkHeight - obstructionHeight;
                         normalizedClearance = clearance / fresnelRadius;
                         freeSpaceLoss = 20.0 * Math.Log10(frequency * 1000000000.0) + 20.0 * Math.Log10(distance * 1000.0) - 147.56;
@@ -196,7 +196,7 @@ namespace RadioWORKS {
                 if (obstructionDistance1 * obstructionDistance2 > 0.0)
                     fresnelRadius = 17.3 * Math.Sqrt(obstructionDistance1 * obstructionDistance2 / (frequency * distanceArray[i]));
                 else
-                    fresnelRadius = 17.3 * Math.Sqrt(distanceArray[i] / 2.0 / (frequency * distanceArray[i]));
+                    fresnelRadius = 17.3 * Math.Sqrt(distanceArray[i] / 2.0 * (distanceArray[i] / 2.0) / (frequency * distanceArray[i]));
                 clearance = linkHeight - obstructionHeight;
                 normalizedClearance = clearance / fresnelRadius;
                 freeSpaceLoss = 20.0 * Math.Log10(frequency * 1000000000.0) + 20.0 * Math.Log10(distanceArray[i] * 1000.0) - 147.56;

@@ -41,10 +41,9 @@ namespace RadioWORKS
 					// of the document before the new file loads.
 					richTextBoxHelpText.ScrollToCaret();
 					try {
-						// The file name is relative, so it is resolved against the process's
-						// current working directory. If the file is missing, the box is left
-						// empty.
-						richTextBoxHelpText.LoadFile("FrequencyInformation.rtf");
+						// The file is read from the program's folder, whatever the working
+						// directory. If the file is missing, the box is left empty.
+						richTextBoxHelpText.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FrequencyInformation.rtf"));
 					} catch (IOException exception) {
 						// Do Nothing
 					}
@@ -58,7 +57,7 @@ namespace RadioWORKS
 						richTextBoxHelpText.ResetText();
 						richTextBoxHelpText.ScrollToCaret();
 						try {
-							richTextBoxHelpText.LoadFile("CalculatorInfo.rtf");
+							richTextBoxHelpText.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CalculatorInfo.rtf"));
 						} catch (IOException exception) {
 							// Do Nothing
 						}
@@ -68,7 +67,7 @@ namespace RadioWORKS
 						richTextBoxHelpText.ResetText();
 						richTextBoxHelpText.ScrollToCaret();
 						try {
-							richTextBoxHelpText.LoadFile("FreeSpaceModel.rtf");
+							richTextBoxHelpText.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FreeSpaceModel.rtf"));
 						} catch (IOException exception) {
 							// Do Nothing
 						}
@@ -78,7 +77,7 @@ namespace RadioWORKS
 						richTextBoxHelpText.ResetText();
 						richTextBoxHelpText.ScrollToCaret();
 						try {
-							richTextBoxHelpText.LoadFile("ITUTerrainModel.rtf");
+							richTextBoxHelpText.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ITUTerrainModel.rtf"));
 						} catch (IOException exception) {
 							// Do Nothing
 						}
@@ -88,7 +87,7 @@ namespace RadioWORKS
 						richTextBoxHelpText.ResetText();
 						richTextBoxHelpText.ScrollToCaret();
 						try {
-							richTextBoxHelpText.LoadFile("WeissbergerModel.rtf");
+							richTextBoxHelpText.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WeissbergerModel.rtf"));
 						} catch (IOException exception) {
 							// Do Nothing
 						}
@@ -98,7 +97,7 @@ namespace RadioWORKS
 						richTextBoxHelpText.ResetText();
 						richTextBoxHelpText.ScrollToCaret();
 						try {
-							richTextBoxHelpText.LoadFile("HataUrbanModel.rtf");
+							richTextBoxHelpText.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HataUrbanModel.rtf"));
 						} catch (IOException exception) {
 							// Do Nothing
 						}
@@ -108,7 +107,7 @@ namespace RadioWORKS
 						richTextBoxHelpText.ResetText();
 						richTextBoxHelpText.ScrollToCaret();
 						try {
-							richTextBoxHelpText.LoadFile("HataSuburbanModel.rtf");
+							richTextBoxHelpText.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HataSuburbanModel.rtf"));
 						} catch (IOException exception) {
 							// Do Nothing
 						}
@@ -118,7 +117,7 @@ namespace RadioWORKS
 						richTextBoxHelpText.ResetText();
 						richTextBoxHelpText.ScrollToCaret();
 						try {
-							richTextBoxHelpText.LoadFile("HataOpenModel.rtf");
+							richTextBoxHelpText.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HataOpenModel.rtf"));
 						} catch (IOException exception) {
 							// Do Nothing
 						}
@@ -128,7 +127,7 @@ namespace RadioWORKS
 						richTextBoxHelpText.ResetText();
 						richTextBoxHelpText.ScrollToCaret();
 						try {
-							richTextBoxHelpText.LoadFile("HataExtendedModel.rtf");
+							richTextBoxHelpText.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HataExtendedModel.rtf"));
 						} catch (IOException exception) {
 							// Do Nothing
 						}
@@ -138,7 +137,7 @@ namespace RadioWORKS
 						richTextBoxHelpText.ResetText();
 						richTextBoxHelpText.ScrollToCaret();
 						try {
-							richTextBoxHelpText.LoadFile("COSTWIModel.rtf");
+							richTextBoxHelpText.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "COSTWIModel.rtf"));
 						} catch (IOException exception) {
 							// Do Nothing
 						}
@@ -148,7 +147,7 @@ namespace RadioWORKS
 						richTextBoxHelpText.ResetText();
 						richTextBoxHelpText.ScrollToCaret();
 						try {
-							richTextBoxHelpText.LoadFile("COSTWILoSModel.rtf");
+							richTextBoxHelpText.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "COSTWILoSModel.rtf"));
 						} catch (IOException exception) {
 							// Do Nothing
 						}
@@ -159,7 +158,7 @@ namespace RadioWORKS
 					richTextBoxHelpText.ResetText();
 					richTextBoxHelpText.ScrollToCaret();
 					try {
-						richTextBoxHelpText.LoadFile("DistancePowerPrediction.rtf");
+						richTextBoxHelpText.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DistancePowerPrediction.rtf"));
 					} catch (IOException exception) {
 						// Do Nothing
 					}
@@ -169,7 +168,7 @@ namespace RadioWORKS
 					richTextBoxHelpText.ResetText();
 					richTextBoxHelpText.ScrollToCaret();
 					try {
-						richTextBoxHelpText.LoadFile("AntennaLengthFrequencyCalculator.rtf");
+						richTextBoxHelpText.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AntennaLengthFrequencyCalculator.rtf"));
 					} catch (IOException exception) {
 						// Do Nothing
 					}
@@ -179,7 +178,7 @@ namespace RadioWORKS
 					richTextBoxHelpText.ResetText();
 					richTextBoxHelpText.ScrollToCaret();
 					try {
-						richTextBoxHelpText.LoadFile("DishPropertiesCalculator.rtf");
+						richTextBoxHelpText.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DishPropertiesCalculator.rtf"));
 					} catch (IOException exception) {
 						// Do Nothing
 					}
@@ -189,7 +188,7 @@ namespace RadioWORKS
 					richTextBoxHelpText.ResetText();
 					richTextBoxHelpText.ScrollToCaret();
 					try {
-						richTextBoxHelpText.LoadFile("3DCoverageMapElevationData.rtf");
+						richTextBoxHelpText.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "3DCoverageMapElevationData.rtf"));
 					} catch (IOException exception) {
 						// Do Nothing
 					}
@@ -199,7 +198,7 @@ namespace RadioWORKS
 					richTextBoxHelpText.ResetText();
 					richTextBoxHelpText.ScrollToCaret();
 					try {
-						richTextBoxHelpText.LoadFile("LineofSightGraph.rtf");
+						richTextBoxHelpText.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LineofSightGraph.rtf"));
 					} catch (IOException exception) {
 						// Do Nothing
 					}
@@ -211,7 +210,7 @@ namespace RadioWORKS
 					try {
 						// The Instructions tab shows a generic page because it has no dedicated
 						// help file.
-						richTextBoxHelpText.LoadFile("HelpNotAvailable.rtf");
+						richTextBoxHelpText.LoadFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HelpNotAvailable.rtf"));
 					} catch (IOException exception) {
 						// Do Nothing
 					}

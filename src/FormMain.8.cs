@@ -321,6 +321,7 @@ namespace RadioWORKS
                 // ShowDialog blocks until the graph window closes. Only then are the busy flag and
                 // the status reset.
                 distanceLossGraph.ShowDialog(Form.ActiveForm);
+                distanceLossGraph.Dispose();
 
                 FreeSpaceOperationInProgress = false;
 

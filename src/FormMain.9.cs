@@ -317,7 +317,7 @@ namespace RadioWORKS
                         // match a record for "AB".
                         if (GeographicDataLineofSightProfiles[i].ToString().StartsWith(comboBoxLineofSightGraphSavedPoints.Text + "##") == true)
                         {
-                            GeographicDataLineofSightProfiles.RemoveAt(i);
+                            GeographicDataLineofSightProfiles.RemoveAt(i); i--;
                         }
                     }
                     
@@ -443,7 +443,7 @@ namespace RadioWORKS
                     // on save.
                     if (GeographicDataLineofSightProfiles[i].ToString().StartsWith(comboBoxLineofSightGraphSavedPoints.Text + "##") == true)
                     {
-                        GeographicDataLineofSightProfiles.RemoveAt(i);
+                        GeographicDataLineofSightProfiles.RemoveAt(i); i--;
                     }
                 }
             }
@@ -542,10 +542,10 @@ namespace RadioWORKS
                     try
                     {
                         string WordPadPath;
-                        // CreateSubKey opens the key, or creates an empty one if it is absent. An
-                        // empty key has no default value, which leads to the not-located message.
-                        // Registry errors, such as lack of write access, are caught below.
-                        RegistryKey key = Registry.ClassesRoot.CreateSubKey("Applications\\wordpad.exe\\shell\\open\\command");
+                        // OpenSubKey opens the key for reading, so no write access is needed. An
+                        // absent key gives null and an empty value leads to the not-located
+                        // message. Other registry errors are caught below.
+                        RegistryKey key = Registry.ClassesRoot.OpenSubKey("Applications\\wordpad.exe\\shell\\open\\command");
                         
                         if (key != null)
                         {
@@ -572,9 +572,8 @@ namespace RadioWORKS
 
                         // "/pt file printer" prints the file to the named printer. Quotes are
                         // removed from the printer name so it cannot end the quoted argument
-                        // early. Instructions.rtf is a relative path, so it resolves against the
-                        // working directory.
-                        string WordPadArguments = "/pt \"Instructions.rtf\" \"" + PD2.PrinterSettings.PrinterName.Replace("\"", string.Empty) + "\"";
+                        // early. Instructions.rtf is named by its full path in the program's folder.
+                        string WordPadArguments = "/pt \"" + System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Instructions.rtf") + "\" \"" + PD2.PrinterSettings.PrinterName.Replace("\"", string.Empty) + "\"";
 
                         System.Diagnostics.Process PrintProcess = new System.Diagnostics.Process();
                         PrintProcess.StartInfo.FileName = WordPadPath;
@@ -607,6 +606,7 @@ namespace RadioWORKS
                 // before the screen is copied.
                 Graphics g = this.CreateGraphics();
                 System.Drawing.Size s = this.Size;
+                if (ImageInMemory != null) ImageInMemory.Dispose();
                 ImageInMemory = new Bitmap(s.Width, s.Height, g);
                 Graphics g2 = Graphics.FromImage(ImageInMemory);
                 // This copies whatever is on screen in the form's rectangle, including any window
@@ -616,6 +616,8 @@ namespace RadioWORKS
                 // content is the captured bitmap drawn by PD_PrintPage.
                 PD.PrinterSettings = PD2.PrinterSettings;
                 PD.Print();
+                g2.Dispose();
+                g.Dispose();
             }
         }
         #endregion
@@ -684,6 +686,7 @@ namespace RadioWORKS
         {
             Form _3DCoverageMapForm = new Form3DCoverageMap(_3DCoverageMapLaunchStructure.Response, _3DCoverageMapLaunchStructure.TransmitterHeight, _3DCoverageMapLaunchStructure.Current3DCoverageMapElevationDataSavedPoint);
             _3DCoverageMapForm.ShowDialog();
+            _3DCoverageMapForm.Dispose();
         }
         #endregion
 

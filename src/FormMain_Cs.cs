@@ -618,7 +618,8 @@ namespace RadioWORKS
                     catch (Exception)
                     {
                         // Any failure to fetch is treated like a bad reply: wait one interval and
-                        // try again.
+                        // try again. A response already obtained is closed first.
+                        if (webResponse != null) webResponse.Close();
                         webError = true;
                     }
 

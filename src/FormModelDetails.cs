@@ -19,7 +19,7 @@ namespace RadioWORKS
 		private RichTextBox richTextBoxDetails;
 
 		/// <summary>
-		/// The file name is relative, so it resolves against the current working directory. Only
+		/// The file is read from the program's folder, whatever the working directory. Only
 		/// IOException is swallowed, so a missing file just leaves the box empty.
 		/// </summary>
 		protected FormModelDetails(string title, string fileName)
@@ -28,7 +28,7 @@ namespace RadioWORKS
 			this.Text = "RadioWORKS -- " + title;
 			try
 			{
-				this.richTextBoxDetails.LoadFile(fileName);
+				this.richTextBoxDetails.LoadFile(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName));
 			}
 			catch (System.IO.IOException)
 			{

@@ -94,6 +94,14 @@ namespace RadioWORKS.Tests
                 w.Type("textBoxITUTerrainObstructionDistance2", "0.5");
                 w.Click("buttonITUTerrainCalculate");
                 Expect(w, "labelITUTerrainResult", "103.80 dB");
+
+                // With both obstruction distances 0 the obstruction is at mid-path: over 2 mi,
+                // F1 = 17.3 sqrt(3.218688 / 4) = 15.519 m; 8.036 dB on top of 102.594 dB.
+                w.Type("textBoxITUTerrainObstructionDistance1", "0");
+                w.Type("textBoxITUTerrainObstructionDistance2", "0");
+                w.Type("textBoxITUTerrainDistance", "2");
+                w.Click("buttonITUTerrainCalculate");
+                Expect(w, "labelITUTerrainResult", "110.63 dB");
             });
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Globalization;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -115,6 +116,18 @@ namespace RadioWORKS.Tests
                 Assert.Equal("3", Find(budget, "textBoxSystemLosses").Text);
                 Assert.Equal("-65", Find(budget, "textBoxReceiveSensitivity").Text);
             }, Metric);
+        }
+
+        // The first start seeds the user's config from the template beside the program, and reads
+        // the instructions from there, whatever the working folder.
+        [Fact]
+        public void AFirstStartFromAnotherFolderCreatesTheUsersConfig()
+        {
+            MainWindow.Run(w =>
+            {
+                Assert.True(File.Exists(Path.Combine(MainWindow.DataRoot, "RadioWORKS.exe.config")));
+                Assert.StartsWith("Using RadioWORKS", w.Field<RichTextBox>("richTextBoxInstructions").Text);
+            }, null, 120, Path.GetTempPath());
         }
 
         // 10 mi = 16.09344 km. Wavelength at 146 MHz: 984 / 146 = 6.7397 ft = 2.0543 m.

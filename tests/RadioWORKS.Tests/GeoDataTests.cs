@@ -77,7 +77,8 @@ namespace RadioWORKS.Tests
 
         // S 33°52'30" E 151°12'30" is -33.875, 151.208333 (GetLatLonDEC keeps millionths of a degree),
         // in S34E151 at row (-33 + 33.875) * 1200 = 1050, col 0.208333 * 1200 = 249.9996 -> 250:
-        // 1050 + 500 = 1550 m = 1550 * 3.2808399 = 5085.30 ft.
+        // 1050 + 500 = 1550 m = 1550 * 3.2808399 = 5085.30 ft. Degrees beyond the int range are
+        // out of range.
         [Fact]
         public void ElevationDataTakesDegreesMinutesSecondsSouthEastAndShowsFeet()
         {
@@ -89,6 +90,9 @@ namespace RadioWORKS.Tests
                     w.Click("radioButton3DCoverageMapElevationDataDMS");
                     w.Click("radioButton3DCoverageMapElevationDataSouth");
                     w.Click("radioButton3DCoverageMapElevationDataEast");
+                    w.Type("textBox3DCoverageMapElevationDataDMSLatDegrees", "99999999999");
+                    Run(w, "buttonElevationData", "label3DCoverageMapElevationDataStatus");
+                    Assert.Equal(new[] { "Transmitter / Point Latitude (degrees) is not within the valid range!\n\nValid Input:\n\n0 - 90 degrees" }, w.Messages);
                     w.Type("textBox3DCoverageMapElevationDataDMSLatDegrees", "33");
                     w.Type("textBox3DCoverageMapElevationDataDMSLatMinutes", "52");
                     w.Type("textBox3DCoverageMapElevationDataDMSLatSeconds", "30");
@@ -194,6 +198,11 @@ namespace RadioWORKS.Tests
                 Run(w, "buttonLineofSightGraphSave", "labelLineofSightGraphStatus");
                 Assert.Equal("Link##" + N18(45.25m) + "##" + N18(-121.75m) + "##10##" + N18(45.5m) + "##" + N18(-121.5m) + "##20##900", Setting("GeographicData-LineofSightProfiles"));
                 Assert.Contains("Link", profiles.Items.Cast<object>());
+                // "BigLink##" holds "Link##": choosing Link must still load Link.
+                w.Type("textBoxLineofSightGraphFrequency", "450");
+                profiles.Text = "BigLink";
+                Run(w, "buttonLineofSightGraphSave", "labelLineofSightGraphStatus");
+                string bigLink = "BigLink##" + N18(45.25m) + "##" + N18(-121.75m) + "##10##" + N18(45.5m) + "##" + N18(-121.5m) + "##20##450";
 
                 foreach (string box in boxes)
                     w.Type(box, "");
@@ -205,7 +214,7 @@ namespace RadioWORKS.Tests
 
                 profiles.Text = "Link";
                 Run(w, "buttonLineofSightGraphDelete", "labelLineofSightGraphStatus");
-                Assert.Equal("", Setting("GeographicData-LineofSightProfiles"));
+                Assert.Equal(bigLink, Setting("GeographicData-LineofSightProfiles"));
                 Assert.DoesNotContain("Link", profiles.Items.Cast<object>());
             }, Settings(null, "Metric"));
         }

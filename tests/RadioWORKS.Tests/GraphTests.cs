@@ -186,7 +186,7 @@ namespace RadioWORKS.Tests
         }
 
         // A left click on the 3D map with no frequency set asks for it first (US units: the height
-        // in feet). OK with an empty frequency is refused with the main window's message and sets
+        // in feet); cancelled, it launches nothing. OK with an empty frequency is refused with the main window's message and sets
         // nothing; 900 MHz and 100 ft then set Frequency 900 and Point2Height 30.48 m on the map,
         // and the line of sight graph to the clicked point follows on flat 100 m ground: from
         // 328.084 + 50 = 378.084 ft at the map's transmitter to 328.084 + 100 = 428.084 ft.
@@ -202,8 +202,10 @@ namespace RadioWORKS.Tests
                     int heightBoxesListed = 0;
                     double frequency = 0, height = 0;
                     List<NPlot.BasePlot> plots = null;
+                    int asked = 0;
                     w.WhenShown("FormSetFrequency", f =>
                     {
+                        if (asked++ == 0) { ((Button)f.Controls.Find("buttonCancel", true)[0]).PerformClick(); return; }
                         heightBoxesListed = ChildControlStruct.ChildControlHandles_textBoxSetFrequencyPoint2Height.Count;
                         f.Controls.Find("textBoxSetFrequencyFrequency", true)[0].Text = "";
                         f.Controls.Find("textBoxSetFrequencyPoint2Height", true)[0].Text = "100";
@@ -221,6 +223,7 @@ namespace RadioWORKS.Tests
                         Control gl = (Control)typeof(Form3DCoverageMap).GetField("OpenGlControlMain", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(map);
                         Mouse(gl, "OnMouseMove", MouseButtons.None, 300, 200);
                         Mouse(gl, "OnMouseDown", MouseButtons.Left, 300, 200);
+                        Mouse(gl, "OnMouseDown", MouseButtons.Left, 300, 200);
                         frequency = map.Frequency;
                         height = map.Point2Height;
                         // Closed on its own thread: the main window's closing would close it from
@@ -237,6 +240,7 @@ namespace RadioWORKS.Tests
                     Assert.True(w.WaitFor(() => plots != null, 90000), string.Join(" | ", w.Messages));
                     w.WaitFor(() => ChildWindowStruct.ChildWindowHandles.Count == 0 && !MainFormStructure.LineofSightGraphOperationInProgress);
 
+                    Assert.Empty(w.Messages);
                     Assert.Equal(1, heightBoxesListed);
                     Assert.Empty(ChildControlStruct.ChildControlHandles_textBoxSetFrequencyPoint2Height);
                     Assert.Empty(ChildControlStruct.ChildControlHandles_labelError);

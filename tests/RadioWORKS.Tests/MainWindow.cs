@@ -49,8 +49,9 @@ namespace RadioWORKS.Tests
         /// <summary>
         /// Runs one test against a new main window. settings are written into the user's config
         /// file (a copy of TEMPLATE.config) before the program starts, as a user's edits would be.
+        /// The program starts in workingFolder, by default the folder that holds it.
         /// </summary>
-        public static void Run(Action<MainWindow> test, IDictionary<string, string> settings = null, int timeoutSeconds = 120)
+        public static void Run(Action<MainWindow> test, IDictionary<string, string> settings = null, int timeoutSeconds = 120, string workingFolder = null)
         {
             foreach (KeyValuePair<FieldInfo, object> initial in InitialStatics)
             {
@@ -62,7 +63,7 @@ namespace RadioWORKS.Tests
             Directory.CreateDirectory(home);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", home);
             DataRoot = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "RadioWORKS");
-            Environment.CurrentDirectory = ProgramFolder;
+            Environment.CurrentDirectory = workingFolder ?? ProgramFolder;
             if (settings != null)
                 WriteSettings(settings);
 

@@ -93,8 +93,10 @@ namespace RadioWORKS.Tests
                     Directory.CreateDirectory(folder);
                     string path = Path.Combine(folder, "Setup.exe");
                     string offered = null;
+                    ApartmentState apartment = ApartmentState.Unknown;
                     w.WhenShown("DialogForm", dialog =>
                     {
+                        apartment = Thread.CurrentThread.GetApartmentState();
                         ComboBox name = Find<ComboBox>(dialog, c => c.Name == "fileNameComboBox" || c.Text == "RadioWORKS_Setup.exe");
                         offered = name.Text;
                         name.Text = path;
@@ -106,6 +108,7 @@ namespace RadioWORKS.Tests
                     Assert.True(w.WaitFor(() => !Globals.UpdateOperationInProgress, 30000), string.Join(" | ", w.Messages));
                     w.Pump(300);
                     Assert.Equal("RadioWORKS_Setup.exe", offered);
+                    Assert.Equal(ApartmentState.STA, apartment);
                     Assert.Equal(2, w.Messages.Count);
                     Assert.StartsWith("A newer version of RadioWORKS is available!\n\nYou are running version " + Running + ". Version " + Running.Major + "." + Running.Minor + "." + (Running.Build + 1) + ".0 is available, released on 2025-06-02.", w.Messages[0]);
                     Assert.Equal("Verification of signature failed! The public key could not be loaded.", w.Messages[1]);

@@ -67,6 +67,10 @@ namespace RadioWORKS
 						Globals.ValidatedTextboxInput = Convert.ToDouble(TextBox.Text);
 					}
 				}
+				catch (OverflowException) {
+					// A number beyond the double range is clamped as in the int case below.
+					Globals.ValidatedTextboxInput = TextBox.Text.Trim().StartsWith("-") ? double.MinValue : double.MaxValue;
+				}
 				catch (FormatException) {
 					// On a parse failure the caller's path loss value is zeroed so a stale result
 					// is never kept for invalid input.
@@ -164,6 +168,10 @@ namespace RadioWORKS
 					else {
 						Globals.ValidatedTextboxInput = Convert.ToDecimal(TextBox.Text);
 					}
+				}
+				catch (OverflowException) {
+					// A number beyond the decimal range is clamped as in the int case below.
+					Globals.ValidatedTextboxInput = TextBox.Text.Trim().StartsWith("-") ? decimal.MinValue : decimal.MaxValue;
 				}
 				catch (FormatException) {
 					PathLossVariable = 0;

@@ -59,7 +59,7 @@ namespace RadioWORKS.Tests
         }
 
         // 45.25, -121.75 lies in N45W122 at row (46 - 45.25) * 1200 = 900, col (-121.75 + 122) * 1200 = 300:
-        // 900 + 600 = 1500 m.
+        // 900 + 600 = 1500 m. A latitude beyond the decimal range is out of range.
         [Fact]
         public void ElevationDataShowsTheTileElevationInMetres()
         {
@@ -68,6 +68,9 @@ namespace RadioWORKS.Tests
                 MainWindow.Run(w =>
                 {
                     w.Select("tabMain3DCoverageMapElevationData");
+                    ElevationData(w, "99999999999999999999999999999999", "-121.75");
+                    Assert.Equal(new[] { "Transmitter / Point Latitude (decimal) is not within the valid range!\n\nValid Input:\n\n-90 - 90 degrees" }, w.Messages);
+                    w.Messages.Clear();
                     ElevationData(w, "45.25", "-121.75");
                     Assert.Equal(string.Format("{0:N2}", 1500.0) + " m", w.Text("label3DCoverageMapElevationDataResult"));
                     Assert.Empty(w.Messages);

@@ -726,7 +726,8 @@ namespace RadioWORKS
                 // Hidden so they stay out of the screen capture, and shown again after PD.Print
                 // returns.
                 buttonPrint.Visible = false;
-                // Repaint the form without the buttons, then give the system time to repaint the screen
+                // Repaint the form without the buttons, then give the system time to repaint the
+                // screen
                 Update();
                 System.Threading.Thread.Sleep(1000);
                 // Create a graphics area on the screen

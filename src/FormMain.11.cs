@@ -412,7 +412,6 @@ namespace RadioWORKS
 						XmlSerializer ReadSerializer = new XmlSerializer(typeof(GetPointElevationResponseObject));
 						//And deserialize.
 						ResponseData = (GetPointElevationResponseObject)ReadSerializer.Deserialize(DataCacheFile);
-						DataCacheFile.Close();
 					}
 				}
 				catch (Exception)
@@ -484,7 +483,6 @@ namespace RadioWORKS
 						XmlSerializer ReadSerializer = new XmlSerializer(typeof(GetElevationGridResponseObject));
 						//And deserialize.
 						ResponseData = (GetElevationGridResponseObject)ReadSerializer.Deserialize(DataCacheFile);
-						DataCacheFile.Close();
 					}
 				}
 				catch (Exception)
@@ -551,7 +549,6 @@ namespace RadioWORKS
 						XmlSerializer ReadSerializer = new XmlSerializer(typeof(GetElevationLineResponseObject));
 						//And deserialize.
 						ResponseData = (GetElevationLineResponseObject)ReadSerializer.Deserialize(DataCacheFile);
-						DataCacheFile.Close();
 					}
 				}
 				catch (Exception)
@@ -618,7 +615,6 @@ namespace RadioWORKS
 						XmlSerializer ReadSerializer = new XmlSerializer(typeof(GetLineDistanceResponseObject));
 						//And deserialize.
 						ResponseData = (GetLineDistanceResponseObject)ReadSerializer.Deserialize(DataCacheFile);
-						DataCacheFile.Close();
 					}
 				}
 				catch (Exception)

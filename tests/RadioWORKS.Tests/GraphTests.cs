@@ -186,10 +186,11 @@ namespace RadioWORKS.Tests
         }
 
         // A left click on the 3D map with no frequency set asks for it first (US units: the height
-        // in feet); cancelled, it launches nothing. OK with an empty frequency is refused with the main window's message and sets
-        // nothing; 900 MHz and 100 ft then set Frequency 900 and Point2Height 30.48 m on the map,
-        // and the line of sight graph to the clicked point follows on flat 100 m ground: from
-        // 328.084 + 50 = 378.084 ft at the map's transmitter to 328.084 + 100 = 428.084 ft.
+        // in feet); cancelled, it launches nothing. OK with an empty frequency is refused with the
+        // main window's message and sets nothing; 900 MHz and 100 ft then set Frequency 900 and
+        // Point2Height 30.48 m on the map, and the line of sight graph to the clicked point follows
+        // on flat 100 m ground: from 328.084 + 50 = 378.084 ft at the map's transmitter to
+        // 328.084 + 100 = 428.084 ft.
         [Fact]
         public void SetFrequencyDialogSetsTheMapsFrequencyAndPoint2Height()
         {

@@ -83,7 +83,7 @@ namespace RadioWORKS {
                 // Label updates are posted with BeginInvoke, so they run only after this handler
                 // returns to the message loop. When called from a graph button, they therefore
                 // land after the flag check.
-                this.BeginInvoke(this.DelegateInstance_LabelTextUpdate, new object[2] { this.labelITUTerrainResult, pathLoss.ToString("N2") + " dB" });
+                this.BeginInvoke(this.DelegateInstance_LabelTextUpdate, new object[] { this.labelITUTerrainResult, pathLoss.ToString("N2") + " dB" });
             }
             else {
                 // The reverse solve has two phases. It first walks outward in 1 km steps until the
@@ -120,9 +120,9 @@ namespace RadioWORKS {
                         // On either search failure the method clears the Max Loss box and the
                         // result label, then returns before CalculateOperationSuccess is set. That
                         // return stops the graph button from opening the chart.
-                        int num = (int)MessageBox.Show((IWin32Window)Form.ActiveForm, "A distance cannot be calculated using the provided parameters without exceeding the distance limitations of this model!\n\nPlease lower your Max Loss value, or try adjusting other parameters.", "RadioWORKS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        this.BeginInvoke(this.DelegateInstance_TextBoxOperations, new object[5] { this.textBoxITUTerrainPathLoss, true, true, false, string.Empty });
-                        this.BeginInvoke(this.DelegateInstance_LabelTextUpdate, new object[2] { this.labelITUTerrainResult, string.Empty });
+                        MessageBox.Show(Form.ActiveForm, "A distance cannot be calculated using the provided parameters without exceeding the distance limitations of this model!\n\nPlease lower your Max Loss value, or try adjusting other parameters.", "RadioWORKS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        this.BeginInvoke(this.DelegateInstance_TextBoxOperations, new object[] { this.textBoxITUTerrainPathLoss, true, true, false, string.Empty });
+                        this.BeginInvoke(this.DelegateInstance_LabelTextUpdate, new object[] { this.labelITUTerrainResult, string.Empty });
                         return;
                     }
                 }
@@ -147,18 +147,18 @@ namespace RadioWORKS {
                             pathLoss = freeSpaceLoss;
                     }
                     else {
-                        int num = (int)MessageBox.Show((IWin32Window)Form.ActiveForm, "A distance cannot be calculated using the provided parameters without violating the minimum distance limit of this model!\n\nPlease raise your Max Loss value, or try adjusting other parameters.", "RadioWORKS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        this.BeginInvoke(this.DelegateInstance_TextBoxOperations, new object[5] { this.textBoxITUTerrainPathLoss, true, true, false, string.Empty });
-                        this.BeginInvoke(this.DelegateInstance_LabelTextUpdate, new object[2] { this.labelITUTerrainResult, string.Empty });
+                        MessageBox.Show(Form.ActiveForm, "A distance cannot be calculated using the provided parameters without violating the minimum distance limit of this model!\n\nPlease raise your Max Loss value, or try adjusting other parameters.", "RadioWORKS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        this.BeginInvoke(this.DelegateInstance_TextBoxOperations, new object[] { this.textBoxITUTerrainPathLoss, true, true, false, string.Empty });
+                        this.BeginInvoke(this.DelegateInstance_LabelTextUpdate, new object[] { this.labelITUTerrainResult, string.Empty });
                         return;
                     }
                 }
                 // The US conversion uses 0.62 mi per km. A units setting other than "US" or
                 // "Metric" leaves the label unchanged, but the graph data is still stored.
                 if (Globals.UnitsOfMeasurement == "US")
-                    this.BeginInvoke(this.DelegateInstance_LabelTextUpdate, new object[2] { this.labelITUTerrainResult, (distance * 0.62).ToString("N2") + " mi" });
+                    this.BeginInvoke(this.DelegateInstance_LabelTextUpdate, new object[] { this.labelITUTerrainResult, (distance * 0.62).ToString("N2") + " mi" });
                 else if (Globals.UnitsOfMeasurement == "Metric")
-                    this.BeginInvoke(this.DelegateInstance_LabelTextUpdate, new object[2] { this.labelITUTerrainResult, distance.ToString("N2") + " km" });
+                    this.BeginInvoke(this.DelegateInstance_LabelTextUpdate, new object[] { this.labelITUTerrainResult, distance.ToString("N2") + " km" });
             }
             // In loss mode the chart is centred on the solved distance, and in distance mode on
             // the entered distance. In both cases the marked point is the pair just computed.
@@ -256,7 +256,7 @@ namespace RadioWORKS {
                 }
                 return;
             }
-            int num = (int)MessageBox.Show((IWin32Window)Form.ActiveForm, "Another operation is already in progress!\n\nPlease wait until the current operation finishes.", "RadioWORKS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(Form.ActiveForm, "Another operation is already in progress!\n\nPlease wait until the current operation finishes.", "RadioWORKS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
 
         private void labelITUTerrainToggle_Click(object sender, EventArgs e) {
@@ -441,7 +441,7 @@ namespace RadioWORKS {
                 new Thread(new ThreadStart(this.FreeSpaceGraph)).Start();
             }
             else {
-                int num = (int)MessageBox.Show((IWin32Window)Form.ActiveForm, "Another operation is already in progress!\n\nPlease wait until the current operation finishes.", "RadioWORKS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(Form.ActiveForm, "Another operation is already in progress!\n\nPlease wait until the current operation finishes.", "RadioWORKS", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -454,7 +454,7 @@ namespace RadioWORKS {
                 return;
             // The chart is modal and reads the DistanceLossStructure values that the calculation
             // just stored.
-            int num = (int)new FormDistanceLossGraph("ITU Terrain Model").ShowDialog((IWin32Window)Form.ActiveForm);
+            new FormDistanceLossGraph("ITU Terrain Model").ShowDialog(Form.ActiveForm);
         }
 
         private void buttonHataUrbanGraph_Click(object sender, EventArgs e) {
@@ -462,7 +462,7 @@ namespace RadioWORKS {
             this.buttonHataUrbanCalculate_Click(sender, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             if (!FormMain.CalculateOperationSuccess)
                 return;
-            int num = (int)new FormDistanceLossGraph("Hata Model (Urban)").ShowDialog((IWin32Window)Form.ActiveForm);
+            new FormDistanceLossGraph("Hata Model (Urban)").ShowDialog(Form.ActiveForm);
         }
 
         private void buttonHataSuburbanGraph_Click(object sender, EventArgs e) {
@@ -470,7 +470,7 @@ namespace RadioWORKS {
             this.buttonHataSuburbanCalculate_Click(sender, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             if (!FormMain.CalculateOperationSuccess)
                 return;
-            int num = (int)new FormDistanceLossGraph("Hata Model (Suburban)").ShowDialog((IWin32Window)Form.ActiveForm);
+            new FormDistanceLossGraph("Hata Model (Suburban)").ShowDialog(Form.ActiveForm);
         }
 
         private void buttonHataOpenGraph_Click(object sender, EventArgs e) {
@@ -478,7 +478,7 @@ namespace RadioWORKS {
             this.buttonHataOpenCalculate_Click(sender, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             if (!FormMain.CalculateOperationSuccess)
                 return;
-            int num = (int)new FormDistanceLossGraph("Hata Model (Open)").ShowDialog((IWin32Window)Form.ActiveForm);
+            new FormDistanceLossGraph("Hata Model (Open)").ShowDialog(Form.ActiveForm);
         }
 
         private void buttonCOSTWIGraph_Click(object sender, EventArgs e) {
@@ -486,7 +486,7 @@ namespace RadioWORKS {
             this.buttonCOSTWICalculate_Click(sender, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             if (!FormMain.CalculateOperationSuccess)
                 return;
-            int num = (int)new FormDistanceLossGraph("COST-W-I Model (NLoS)").ShowDialog((IWin32Window)Form.ActiveForm);
+            new FormDistanceLossGraph("COST-W-I Model (NLoS)").ShowDialog(Form.ActiveForm);
         }
 
         private void buttonCOSTWILoSGraph_Click(object sender, EventArgs e) {
@@ -494,7 +494,7 @@ namespace RadioWORKS {
             this.buttonCOSTWILoSCalculate_Click(sender, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             if (!FormMain.CalculateOperationSuccess)
                 return;
-            int num = (int)new FormDistanceLossGraph("COST-W-I Model (LoS)").ShowDialog((IWin32Window)Form.ActiveForm);
+            new FormDistanceLossGraph("COST-W-I Model (LoS)").ShowDialog(Form.ActiveForm);
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Net;
 using System.Windows.Forms;
-// CLASS SET 1
 namespace RadioWORKS
 {
     // The Proxy Class Stores the Proxy Configuration Object & Credentials

@@ -78,19 +78,19 @@ namespace RadioWORKS
 
         private void buttonAntennaLengthFrequencyCalculatorCalculate_Click(object sender, EventArgs e)
         {
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            double num4 = 0.0;
-            double num5 = 0.0;
-            double num6 = 0.0;
+            double frequency = 0.0;
+            double length = 0.0;
+            double fiveEighthsWave = 0.0;
+            double halfWave = 0.0;
+            double quarterWave = 0.0;
+            double eighthWave = 0.0;
             if (this.radioButtonAntennaLengthFrequencyCalculatorFrequency.Checked)
             {
                 // In frequency mode the length box is the input. On invalid input all four results
                 // are blanked, so no stale values remain.
                 if (this.ValidateTextbox(this.textBoxAntennaLengthFrequencyCalculatorLength, null, null, false, ref NullBool, ref NullDouble))
                 {
-                    num2 = (double)Globals.ValidatedTextboxInput;
+                    length = (double)Globals.ValidatedTextboxInput;
                 }
                 else
                 {
@@ -103,21 +103,21 @@ namespace RadioWORKS
                 // The length is taken as centimetres in both unit modes: times 0.393700787 gives
                 // inches, divided by 12 gives feet. The constants are feet*MHz for 5/8, 1/2, 1/4
                 // and 1/8 wave. Example: 100 cm is 3.2808 ft, and 468/3.2808 ≈ 142.65 MHz.
-                num2 = ((num2 * 0.393700787) / 12.0);
-                num3 = 585.0 / num2;
-                num4 = 468.0 / num2;
-                num5 = 234.0 / num2;
-                num6 = 117.0 / num2;
-                this.labelAntennaLengthFrequencyCalculator58.Text = string.Format("{0:N4}", num3) + " MHz";
-                this.labelAntennaLengthFrequencyCalculator12.Text = string.Format("{0:N4}", num4) + " MHz";
-                this.labelAntennaLengthFrequencyCalculator14.Text = string.Format("{0:N4}", num5) + " MHz";
-                this.labelAntennaLengthFrequencyCalculator18.Text = string.Format("{0:N4}", num6) + " MHz";
+                length = ((length * 0.393700787) / 12.0);
+                fiveEighthsWave = 585.0 / length;
+                halfWave = 468.0 / length;
+                quarterWave = 234.0 / length;
+                eighthWave = 117.0 / length;
+                this.labelAntennaLengthFrequencyCalculator58.Text = string.Format("{0:N4}", fiveEighthsWave) + " MHz";
+                this.labelAntennaLengthFrequencyCalculator12.Text = string.Format("{0:N4}", halfWave) + " MHz";
+                this.labelAntennaLengthFrequencyCalculator14.Text = string.Format("{0:N4}", quarterWave) + " MHz";
+                this.labelAntennaLengthFrequencyCalculator18.Text = string.Format("{0:N4}", eighthWave) + " MHz";
             }
             else if (this.radioButtonAntennaLengthFrequencyCalculatorLength.Checked)
             {
                 if (this.ValidateTextbox(this.textBoxAntennaLengthFrequencyCalculatorFrequency, null, null, false, ref NullBool, ref NullDouble))
                 {
-                    num = (double)Globals.ValidatedTextboxInput;
+                    frequency = (double)Globals.ValidatedTextboxInput;
                 }
                 else
                 {
@@ -133,27 +133,27 @@ namespace RadioWORKS
                     // Frequency in MHz gives feet (constant/f), then times 12 gives inches.
                     // Example: 146 MHz gives 468/146 = 3.2055 ft, which is 38.4658 in for the half
                     // wave.
-                    num3 = (585.0 / num) * 12.0;
-                    num4 = (468.0 / num) * 12.0;
-                    num5 = (234.0 / num) * 12.0;
-                    num6 = (117.0 / num) * 12.0;
-                    this.labelAntennaLengthFrequencyCalculator58.Text = string.Format("{0:N4}", num3) + " Inches";
-                    this.labelAntennaLengthFrequencyCalculator12.Text = string.Format("{0:N4}", num4) + " Inches";
-                    this.labelAntennaLengthFrequencyCalculator14.Text = string.Format("{0:N4}", num5) + " Inches";
-                    this.labelAntennaLengthFrequencyCalculator18.Text = string.Format("{0:N4}", num6) + " Inches";
+                    fiveEighthsWave = (585.0 / frequency) * 12.0;
+                    halfWave = (468.0 / frequency) * 12.0;
+                    quarterWave = (234.0 / frequency) * 12.0;
+                    eighthWave = (117.0 / frequency) * 12.0;
+                    this.labelAntennaLengthFrequencyCalculator58.Text = string.Format("{0:N4}", fiveEighthsWave) + " Inches";
+                    this.labelAntennaLengthFrequencyCalculator12.Text = string.Format("{0:N4}", halfWave) + " Inches";
+                    this.labelAntennaLengthFrequencyCalculator14.Text = string.Format("{0:N4}", quarterWave) + " Inches";
+                    this.labelAntennaLengthFrequencyCalculator18.Text = string.Format("{0:N4}", eighthWave) + " Inches";
                 }
                 else if (Globals.UnitsOfMeasurement == "Metric")
                 {
                     // Same feet-to-inches value, then times 2.54 for centimetres. Example: 38.4658
                     // in is 97.7032 cm.
-                    num3 = ((585.0 / num) * 12.0) * 2.54;
-                    num4 = ((468.0 / num) * 12.0) * 2.54;
-                    num5 = ((234.0 / num) * 12.0) * 2.54;
-                    num6 = ((117.0 / num) * 12.0) * 2.54;
-                    this.labelAntennaLengthFrequencyCalculator58.Text = string.Format("{0:N4}", num3) + " Centimeters";
-                    this.labelAntennaLengthFrequencyCalculator12.Text = string.Format("{0:N4}", num4) + " Centimeters";
-                    this.labelAntennaLengthFrequencyCalculator14.Text = string.Format("{0:N4}", num5) + " Centimeters";
-                    this.labelAntennaLengthFrequencyCalculator18.Text = string.Format("{0:N4}", num6) + " Centimeters";
+                    fiveEighthsWave = ((585.0 / frequency) * 12.0) * 2.54;
+                    halfWave = ((468.0 / frequency) * 12.0) * 2.54;
+                    quarterWave = ((234.0 / frequency) * 12.0) * 2.54;
+                    eighthWave = ((117.0 / frequency) * 12.0) * 2.54;
+                    this.labelAntennaLengthFrequencyCalculator58.Text = string.Format("{0:N4}", fiveEighthsWave) + " Centimeters";
+                    this.labelAntennaLengthFrequencyCalculator12.Text = string.Format("{0:N4}", halfWave) + " Centimeters";
+                    this.labelAntennaLengthFrequencyCalculator14.Text = string.Format("{0:N4}", quarterWave) + " Centimeters";
+                    this.labelAntennaLengthFrequencyCalculator18.Text = string.Format("{0:N4}", eighthWave) + " Centimeters";
                 }
             }
         }
@@ -203,16 +203,16 @@ namespace RadioWORKS
 
         private void buttonWeissbergerCalculate_Click(object sender, EventArgs e)
         {
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            double num4 = 0.0;
-            double num14 = 0.0;
+            double foliageDepth = 0.0;
+            double distance = 0.0;
+            double frequency = 0.0;
+            double pathLoss = 0.0;
+            double maxLoss = 0.0;
             // Depth, then distance or maximum loss, then frequency are validated in that order.
             // The first failure returns before any result or graph data is changed.
             if (this.ValidateTextbox(this.textBoxWeissbergerFoliageDepth, null, this.labelWeissbergerResult, false, ref NullBool, ref CalculatedPathLossStructure.Weissberger))
             {
-                num = (double)Globals.ValidatedTextboxInput;
+                foliageDepth = (double)Globals.ValidatedTextboxInput;
             }
             else
             {
@@ -222,7 +222,7 @@ namespace RadioWORKS
             {
                 if (this.ValidateTextbox(this.textBoxWeissbergerDistance, null, this.labelWeissbergerResult, false, ref NullBool, ref CalculatedPathLossStructure.Weissberger))
                 {
-                    num2 = (double)Globals.ValidatedTextboxInput;
+                    distance = (double)Globals.ValidatedTextboxInput;
                 }
                 else
                 {
@@ -231,7 +231,7 @@ namespace RadioWORKS
             }
             else if (this.ValidateTextbox(this.textBoxWeissbergerPathLoss, null, this.labelWeissbergerResult, false, ref NullBool, ref CalculatedPathLossStructure.Weissberger))
             {
-                num14 = (double)Globals.ValidatedTextboxInput;
+                maxLoss = (double)Globals.ValidatedTextboxInput;
             }
             else
             {
@@ -239,7 +239,7 @@ namespace RadioWORKS
             }
             if (this.ValidateTextbox(this.textBoxWeissbergerFrequency, null, this.labelWeissbergerResult, false, ref NullBool, ref CalculatedPathLossStructure.Weissberger))
             {
-                num3 = (double)Globals.ValidatedTextboxInput;
+                frequency = (double)Globals.ValidatedTextboxInput;
             }
             else
             {
@@ -247,60 +247,60 @@ namespace RadioWORKS
             }
             // Fixed 50-point arrays of graph distances and their matching losses. They are stored
             // in DistanceLossStructure only after both are filled.
-            double[] numArray = new double[50];
-            double[] numArray2 = new double[50];
+            double[] distanceArray = new double[50];
+            double[] lossArray = new double[50];
             if (DistanceEnabled_Weissberger)
             {
-                if ((num >= 0.0) && (num <= 14.0))
+                if ((foliageDepth >= 0.0) && (foliageDepth <= 14.0))
                 {
                     // Weissberger's model for foliage depth from 0 to 14 (linear term) plus
                     // free-space loss. Frequency is scaled by 1000 inside the log, so the
                     // free-space part is 32.45 + 20log(f*1000) + 20log(d). Example: f = 2, d = 1,
                     // depth = 10 gives 0.45*2^0.284*10 ≈ 5.48, plus 32.45 + 66.02 + 0 = 98.47,
                     // about 103.95 dB total.
-                    num4 = (0.45 * Math.Pow(num3, 0.284)) * num + ((32.45 + (20.0 * Math.Log10(num3 * 1000.0))) + (20.0 * Math.Log10(num2)));
+                    pathLoss = (0.45 * Math.Pow(frequency, 0.284)) * foliageDepth + ((32.45 + (20.0 * Math.Log10(frequency * 1000.0))) + (20.0 * Math.Log10(distance)));
                 }
-                else if ((num > 14.0) && (num <= 400.0))
+                else if ((foliageDepth > 14.0) && (foliageDepth <= 400.0))
                 {
                     // For depth above 14 up to 400 the foliage term becomes
                     // 1.33*f^0.284*depth^0.588. A depth below 0 or above 400 matches neither
-                    // branch, so num4 keeps its value of 0.0.
-                    num4 = (1.33 * Math.Pow(num3, 0.284)) * Math.Pow(num, 0.588) + ((32.45 + (20.0 * Math.Log10(num3 * 1000.0))) + (20.0 * Math.Log10(num2)));
+                    // branch, so pathLoss keeps its value of 0.0.
+                    pathLoss = (1.33 * Math.Pow(frequency, 0.284)) * Math.Pow(foliageDepth, 0.588) + ((32.45 + (20.0 * Math.Log10(frequency * 1000.0))) + (20.0 * Math.Log10(distance)));
                 }
                 // This clamp keeps the reported loss from going negative; at very short distances
                 // 20log(d) is strongly negative.
-                if (num4 < 0.0)
+                if (pathLoss < 0.0)
                 {
-                    num4 = 0.0;
+                    pathLoss = 0.0;
                 }
-                CalculatedPathLossStructure.Weissberger = num4;
-                this.BeginInvoke(this.DelegateInstance_LabelTextUpdate, new object[] { this.labelWeissbergerResult, string.Format("{0:N2}", num4) + " dB" });
+                CalculatedPathLossStructure.Weissberger = pathLoss;
+                this.BeginInvoke(this.DelegateInstance_LabelTextUpdate, new object[] { this.labelWeissbergerResult, string.Format("{0:N2}", pathLoss) + " dB" });
             }
             else
             {
-                num2 = 0.0;
-                num4 = 0.0;
+                distance = 0.0;
+                pathLoss = 0.0;
                 // Coarse search: step the distance up 1 unit at a time until the loss reaches the
                 // requested maximum. Loss grows with distance, so the first step at or above the
-                // maximum brackets the answer. If num4 never changes (depth outside 0 to 400),
+                // maximum brackets the answer. If pathLoss never changes (depth outside 0 to 400),
                 // this runs to the 500 cap and shows the error.
-                while (num4 < num14)
+                while (pathLoss < maxLoss)
                 {
-                    num2 += 1.0;
+                    distance += 1.0;
                     // 500 is the upper distance limit of the search and of the graph range below.
-                    if (num2 <= 500.0)
+                    if (distance <= 500.0)
                     {
-                        if ((num >= 0.0) && (num <= 14.0))
+                        if ((foliageDepth >= 0.0) && (foliageDepth <= 14.0))
                         {
-                            num4 = (0.45 * Math.Pow(num3, 0.284)) * num + ((32.45 + (20.0 * Math.Log10(num3 * 1000.0))) + (20.0 * Math.Log10(num2)));
+                            pathLoss = (0.45 * Math.Pow(frequency, 0.284)) * foliageDepth + ((32.45 + (20.0 * Math.Log10(frequency * 1000.0))) + (20.0 * Math.Log10(distance)));
                         }
-                        else if ((num > 14.0) && (num <= 400.0))
+                        else if ((foliageDepth > 14.0) && (foliageDepth <= 400.0))
                         {
-                            num4 = (1.33 * Math.Pow(num3, 0.284)) * Math.Pow(num, 0.588) + ((32.45 + (20.0 * Math.Log10(num3 * 1000.0))) + (20.0 * Math.Log10(num2)));
+                            pathLoss = (1.33 * Math.Pow(frequency, 0.284)) * Math.Pow(foliageDepth, 0.588) + ((32.45 + (20.0 * Math.Log10(frequency * 1000.0))) + (20.0 * Math.Log10(distance)));
                         }
-                        if (num4 < 0.0)
+                        if (pathLoss < 0.0)
                         {
-                            num4 = 0.0;
+                            pathLoss = 0.0;
                         }
                     }
                     else
@@ -316,26 +316,26 @@ namespace RadioWORKS
                 }
                 // Fine search: step back down by 0.01 until the loss drops below the maximum. The
                 // reported distance is the largest point on this grid whose loss is under the
-                // requested value. A maximum of zero or less skips the first loop with num2 = 0,
-                // so the first step goes to -0.01 and the error is shown.
-                while (num4 >= num14)
+                // requested value. A maximum of zero or less skips the first loop with distance
+                // = 0, so the first step goes to -0.01 and the error is shown.
+                while (pathLoss >= maxLoss)
                 {
-                    num2 -= 0.01;
+                    distance -= 0.01;
                     // 0.001 is the smallest distance allowed. It also keeps Log10 away from zero
                     // and negative arguments.
-                    if (num2 >= 0.001)
+                    if (distance >= 0.001)
                     {
-                        if ((num >= 0.0) && (num <= 14.0))
+                        if ((foliageDepth >= 0.0) && (foliageDepth <= 14.0))
                         {
-                            num4 = (0.45 * Math.Pow(num3, 0.284)) * num + ((32.45 + (20.0 * Math.Log10(num3 * 1000.0))) + (20.0 * Math.Log10(num2)));
+                            pathLoss = (0.45 * Math.Pow(frequency, 0.284)) * foliageDepth + ((32.45 + (20.0 * Math.Log10(frequency * 1000.0))) + (20.0 * Math.Log10(distance)));
                         }
-                        else if ((num > 14.0) && (num <= 400.0))
+                        else if ((foliageDepth > 14.0) && (foliageDepth <= 400.0))
                         {
-                            num4 = (1.33 * Math.Pow(num3, 0.284)) * Math.Pow(num, 0.588) + ((32.45 + (20.0 * Math.Log10(num3 * 1000.0))) + (20.0 * Math.Log10(num2)));
+                            pathLoss = (1.33 * Math.Pow(frequency, 0.284)) * Math.Pow(foliageDepth, 0.588) + ((32.45 + (20.0 * Math.Log10(frequency * 1000.0))) + (20.0 * Math.Log10(distance)));
                         }
-                        if (num4 < 0.0)
+                        if (pathLoss < 0.0)
                         {
-                            num4 = 0.0;
+                            pathLoss = 0.0;
                         }
                     }
                     else
@@ -350,68 +350,68 @@ namespace RadioWORKS
                 {
                     // The search runs in kilometres. The US display converts with 0.62 mi per km,
                     // so 10 km shows as 6.20 mi.
-                    this.BeginInvoke(this.DelegateInstance_LabelTextUpdate, new object[] { this.labelWeissbergerResult, string.Format("{0:N2}", num2 * 0.62) + " mi" });
+                    this.BeginInvoke(this.DelegateInstance_LabelTextUpdate, new object[] { this.labelWeissbergerResult, string.Format("{0:N2}", distance * 0.62) + " mi" });
                 }
                 else if (Globals.UnitsOfMeasurement == "Metric")
                 {
-                    this.BeginInvoke(this.DelegateInstance_LabelTextUpdate, new object[] { this.labelWeissbergerResult, string.Format("{0:N2}", num2) + " km" });
+                    this.BeginInvoke(this.DelegateInstance_LabelTextUpdate, new object[] { this.labelWeissbergerResult, string.Format("{0:N2}", distance) + " km" });
                 }
             }
             // In loss mode this is the entered distance. In distance mode it is the searched
             // distance together with the loss computed at that point, not the requested maximum.
-            double masterGraphPointDistance = num2;
-            double masterGraphPointLoss = num4;
-            double num10 = 0.0;
-            double num11 = 0.0;
+            double masterGraphPointDistance = distance;
+            double masterGraphPointLoss = pathLoss;
+            double minDistance = 0.0;
+            double maxDistance = 0.0;
             // The graph spans half to double the reference distance, clamped to [0.001, 500].
             // Example: 10 gives 5 to 20.
             if ((masterGraphPointDistance / 2.0) >= 0.001)
             {
-                num10 = masterGraphPointDistance / 2.0;
+                minDistance = masterGraphPointDistance / 2.0;
             }
             else
             {
-                num10 = 0.001;
+                minDistance = 0.001;
             }
             if ((masterGraphPointDistance * 2.0) <= 500.0)
             {
-                num11 = masterGraphPointDistance * 2.0;
+                maxDistance = masterGraphPointDistance * 2.0;
             }
             else
             {
-                num11 = 500.0;
+                maxDistance = 500.0;
             }
-            // The span is divided by 50, yet only 50 points are filled starting at num10, so the
-            // last point is num11 minus one step. Example: 5 to 20 gives a step of 0.3 and a last
-            // point of 19.7.
-            double num16 = (num11 - num10) / 50.0;
-            numArray[0] = num10;
+            // The span is divided by 50, yet only 50 points are filled starting at minDistance,
+            // so the last point is maxDistance minus one step. Example: 5 to 20 gives a step of
+            // 0.3 and a last point of 19.7.
+            double step = (maxDistance - minDistance) / 50.0;
+            distanceArray[0] = minDistance;
             for (int i = 1; i < 50; i++)
             {
-                numArray[i] = numArray[i - 1] + num16;
+                distanceArray[i] = distanceArray[i - 1] + step;
             }
             // Each point uses the same branch and clamp as the single calculation, so the curve
             // passes through the reference point.
             for (int j = 0; j < 50; j++)
             {
-                if ((num >= 0.0) && (num <= 14.0))
+                if ((foliageDepth >= 0.0) && (foliageDepth <= 14.0))
                 {
-                    num4 = (0.45 * Math.Pow(num3, 0.284)) * num + ((32.45 + (20.0 * Math.Log10(num3 * 1000.0))) + (20.0 * Math.Log10(numArray[j])));
+                    pathLoss = (0.45 * Math.Pow(frequency, 0.284)) * foliageDepth + ((32.45 + (20.0 * Math.Log10(frequency * 1000.0))) + (20.0 * Math.Log10(distanceArray[j])));
                 }
-                else if ((num > 14.0) && (num <= 400.0))
+                else if ((foliageDepth > 14.0) && (foliageDepth <= 400.0))
                 {
-                    num4 = (1.33 * Math.Pow(num3, 0.284)) * Math.Pow(num, 0.588) + ((32.45 + (20.0 * Math.Log10(num3 * 1000.0))) + (20.0 * Math.Log10(numArray[j])));
+                    pathLoss = (1.33 * Math.Pow(frequency, 0.284)) * Math.Pow(foliageDepth, 0.588) + ((32.45 + (20.0 * Math.Log10(frequency * 1000.0))) + (20.0 * Math.Log10(distanceArray[j])));
                 }
-                if (num4 < 0.0)
+                if (pathLoss < 0.0)
                 {
-                    num4 = 0.0;
+                    pathLoss = 0.0;
                 }
-                numArray2[j] = num4;
+                lossArray[j] = pathLoss;
             }
             DistanceLossStructure.MasterGraphPointDistance = masterGraphPointDistance;
             DistanceLossStructure.MasterGraphPointLoss = masterGraphPointLoss;
-            DistanceLossStructure.MasterDistanceArray = numArray;
-            DistanceLossStructure.MasterLossArray = numArray2;
+            DistanceLossStructure.MasterDistanceArray = distanceArray;
+            DistanceLossStructure.MasterLossArray = lossArray;
             // Only a full successful pass reaches this line. Every validation or search failure
             // returns earlier and leaves the flag as it was.
             CalculateOperationSuccess = true;

@@ -630,8 +630,8 @@ namespace RadioWORKS
         {
             // A direct cast, so a plain TextBox or any other control wired to this handler would
             // throw InvalidCastException here instead of being skipped.
-            CustomTextBox temp = (CustomTextBox)sender;
-            if (temp.Text != null)
+            CustomTextBox enteredTextBox = (CustomTextBox)sender;
+            if (enteredTextBox.Text != null)
             {
                 // BeginInvoke queues the call on the UI thread and returns at once. The delegate
                 // therefore runs after the Enter event and the focus change that raised it have
@@ -640,7 +640,7 @@ namespace RadioWORKS
                 // match the delegate's parameter list in count, order and type. A mismatch shows
                 // up only at run time, when the queued call is made. Any exception the delegate
                 // throws also surfaces then, not inside this handler.
-                this.BeginInvoke(DelegateInstance_TextBoxOperations, temp, true, true, false, string.Empty);
+                this.BeginInvoke(DelegateInstance_TextBoxOperations, enteredTextBox, true, true, false, string.Empty);
             }
         }
         #endregion

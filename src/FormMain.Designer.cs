@@ -22,7 +22,7 @@ namespace RadioWORKS {
 
             BeginInvoke(TempDelegateLabelTextUpdate, new object[] { labelLineofSightGraphStatus, "Validating Input..." });
 
-            if (ValidateTextbox(textBoxLineofSightGraphFrequency, labelLineofSightGraphStatus, null, true, ref (MainFormStructure.LineofSightGraphOperationInProgress), ref (NullDouble))) {
+            if (ValidateTextbox(textBoxLineofSightGraphFrequency, labelLineofSightGraphStatus, null, true, ref MainFormStructure.LineofSightGraphOperationInProgress, ref NullDouble)) {
                 MainFrequency = (double)Globals.ValidatedTextboxInput;
             } else {
                 return;
@@ -42,37 +42,37 @@ namespace RadioWORKS {
                 double Point2LonMinutes = 0;
                 double Point2LonSeconds = 0;
 
-                if (ValidateTextbox(textBoxLineofSightGraphPoint1DMSLatDegrees, labelLineofSightGraphStatus, null, true, ref (MainFormStructure.LineofSightGraphOperationInProgress), ref (NullDouble))) {
+                if (ValidateTextbox(textBoxLineofSightGraphPoint1DMSLatDegrees, labelLineofSightGraphStatus, null, true, ref MainFormStructure.LineofSightGraphOperationInProgress, ref NullDouble)) {
                     Point1LatDegrees = (int)Globals.ValidatedTextboxInput;
                 } else {
                     return;
                 }
 
-                if (ValidateTextbox(textBoxLineofSightGraphPoint1DMSLatMinutes, labelLineofSightGraphStatus, null, true, ref (MainFormStructure.LineofSightGraphOperationInProgress), ref (NullDouble))) {
+                if (ValidateTextbox(textBoxLineofSightGraphPoint1DMSLatMinutes, labelLineofSightGraphStatus, null, true, ref MainFormStructure.LineofSightGraphOperationInProgress, ref NullDouble)) {
                     Point1LatMinutes = (int)Globals.ValidatedTextboxInput;
                 } else {
                     return;
                 }
 
-                if (ValidateTextbox(textBoxLineofSightGraphPoint1DMSLatSeconds, labelLineofSightGraphStatus, null, true, ref (MainFormStructure.LineofSightGraphOperationInProgress), ref (NullDouble))) {
+                if (ValidateTextbox(textBoxLineofSightGraphPoint1DMSLatSeconds, labelLineofSightGraphStatus, null, true, ref MainFormStructure.LineofSightGraphOperationInProgress, ref NullDouble)) {
                     Point1LatSeconds = (double)Globals.ValidatedTextboxInput;
                 } else {
                     return;
                 }
 
-                if (ValidateTextbox(textBoxLineofSightGraphPoint1DMSLonDegrees, labelLineofSightGraphStatus, null, true, ref (MainFormStructure.LineofSightGraphOperationInProgress), ref (NullDouble))) {
+                if (ValidateTextbox(textBoxLineofSightGraphPoint1DMSLonDegrees, labelLineofSightGraphStatus, null, true, ref MainFormStructure.LineofSightGraphOperationInProgress, ref NullDouble)) {
                     Point1LonDegrees = (int)Globals.ValidatedTextboxInput;
                 } else {
                     return;
                 }
 
-                if (ValidateTextbox(textBoxLineofSightGraphPoint1DMSLonMinutes, labelLineofSightGraphStatus, null, true, ref (MainFormStructure.LineofSightGraphOperationInProgress), ref (NullDouble))) {
+                if (ValidateTextbox(textBoxLineofSightGraphPoint1DMSLonMinutes, labelLineofSightGraphStatus, null, true, ref MainFormStructure.LineofSightGraphOperationInProgress, ref NullDouble)) {
                     Point1LonMinutes = (int)Globals.ValidatedTextboxInput;
                 } else {
                     return;
                 }
 
-                if (ValidateTextbox(textBoxLineofSightGraphPoint1DMSLonSeconds, labelLineofSightGraphStatus, null, true, ref (MainFormStructure.LineofSightGraphOperationInProgress), ref (NullDouble))) {
+                if (ValidateTextbox(textBoxLineofSightGraphPoint1DMSLonSeconds, labelLineofSightGraphStatus, null, true, ref MainFormStructure.LineofSightGraphOperationInProgress, ref NullDouble)) {
                     Point1LonSeconds = (double)Globals.ValidatedTextboxInput;
                 } else {
                     return;
@@ -93,37 +93,37 @@ namespace RadioWORKS {
                 MainPoint1Lat = Point1Response.Latitude;
                 MainPoint1Long = Point1Response.Longitude;
 
-                if (ValidateTextbox(textBoxLineofSightGraphPoint2DMSLatDegrees, labelLineofSightGraphStatus, null, true, ref (MainFormStructure.LineofSightGraphOperationInProgress), ref (NullDouble))) {
+                if (ValidateTextbox(textBoxLineofSightGraphPoint2DMSLatDegrees, labelLineofSightGraphStatus, null, true, ref MainFormStructure.LineofSightGraphOperationInProgress, ref NullDouble)) {
                     Point2LatDegrees = (int)Globals.ValidatedTextboxInput;
                 } else {
                     return;
                 }
 
-                if (ValidateTextbox(textBoxLineofSightGraphPoint2DMSLatMinutes, labelLineofSightGraphStatus, null, true, ref (MainFormStructure.LineofSightGraphOperationInProgress), ref (NullDouble))) {
+                if (ValidateTextbox(textBoxLineofSightGraphPoint2DMSLatMinutes, labelLineofSightGraphStatus, null, true, ref MainFormStructure.LineofSightGraphOperationInProgress, ref NullDouble)) {
                     Point2LatMinutes = (int)Globals.ValidatedTextboxInput;
                 } else {
                     return;
                 }
 
-                if (ValidateTextbox(textBoxLineofSightGraphPoint2DMSLatSeconds, labelLineofSightGraphStatus, null, true, ref (MainFormStructure.LineofSightGraphOperationInProgress), ref (NullDouble))) {
+                if (ValidateTextbox(textBoxLineofSightGraphPoint2DMSLatSeconds, labelLineofSightGraphStatus, null, true, ref MainFormStructure.LineofSightGraphOperationInProgress, ref NullDouble)) {
                     Point2LatSeconds = (double)Globals.ValidatedTextboxInput;
                 } else {
                     return;
                 }
 
-                if (ValidateTextbox(textBoxLineofSightGraphPoint2DMSLonDegrees, labelLineofSightGraphStatus, null, true, ref (MainFormStructure.LineofSightGraphOperationInProgress), ref (NullDouble))) {
+                if (ValidateTextbox(textBoxLineofSightGraphPoint2DMSLonDegrees, labelLineofSightGraphStatus, null, true, ref MainFormStructure.LineofSightGraphOperationInProgress, ref NullDouble)) {
                     Point2LonDegrees = (int)Globals.ValidatedTextboxInput;
                 } else {
                     return;
                 }
 
-                if (ValidateTextbox(textBoxLineofSightGraphPoint2DMSLonMinutes, labelLineofSightGraphStatus, null, true, ref (MainFormStructure.LineofSightGraphOperationInProgress), ref (NullDouble))) {
+                if (ValidateTextbox(textBoxLineofSightGraphPoint2DMSLonMinutes, labelLineofSightGraphStatus, null, true, ref MainFormStructure.LineofSightGraphOperationInProgress, ref NullDouble)) {
                     Point2LonMinutes = (int)Globals.ValidatedTextboxInput;
                 } else {
                     return;
                 }
 
-                if (ValidateTextbox(textBoxLineofSightGraphPoint2DMSLonSeconds, labelLineofSightGraphStatus, null, true, ref (MainFormStructure.LineofSightGraphOperationInProgress), ref (NullDouble))) {
+                if (ValidateTextbox(textBoxLineofSightGraphPoint2DMSLonSeconds, labelLineofSightGraphStatus, null, true, ref MainFormStructure.LineofSightGraphOperationInProgress, ref NullDouble)) {
                     Point2LonSeconds = (double)Globals.ValidatedTextboxInput;
                 } else {
                     return;
@@ -145,38 +145,38 @@ namespace RadioWORKS {
                 MainPoint2Long = Point2Response.Longitude;
 
             } else if (radioButtonLineofSightGraphDecimal.Checked) {
-                if (ValidateTextbox(textBoxLineofSightGraphPoint1Latitude, labelLineofSightGraphStatus, null, true, ref (MainFormStructure.LineofSightGraphOperationInProgress), ref (NullDouble))) {
+                if (ValidateTextbox(textBoxLineofSightGraphPoint1Latitude, labelLineofSightGraphStatus, null, true, ref MainFormStructure.LineofSightGraphOperationInProgress, ref NullDouble)) {
                     MainPoint1Lat = (decimal)Globals.ValidatedTextboxInput;
                 } else {
                     return;
                 }
 
-                if (ValidateTextbox(textBoxLineofSightGraphPoint1Longitude, labelLineofSightGraphStatus, null, true, ref (MainFormStructure.LineofSightGraphOperationInProgress), ref (NullDouble))) {
+                if (ValidateTextbox(textBoxLineofSightGraphPoint1Longitude, labelLineofSightGraphStatus, null, true, ref MainFormStructure.LineofSightGraphOperationInProgress, ref NullDouble)) {
                     MainPoint1Long = (decimal)Globals.ValidatedTextboxInput;
                 } else {
                     return;
                 }
 
-                if (ValidateTextbox(textBoxLineofSightGraphPoint2Latitude, labelLineofSightGraphStatus, null, true, ref (MainFormStructure.LineofSightGraphOperationInProgress), ref (NullDouble))) {
+                if (ValidateTextbox(textBoxLineofSightGraphPoint2Latitude, labelLineofSightGraphStatus, null, true, ref MainFormStructure.LineofSightGraphOperationInProgress, ref NullDouble)) {
                     MainPoint2Lat = (decimal)Globals.ValidatedTextboxInput;
                 } else {
                     return;
                 }
 
-                if (ValidateTextbox(textBoxLineofSightGraphPoint2Longitude, labelLineofSightGraphStatus, null, true, ref (MainFormStructure.LineofSightGraphOperationInProgress), ref (NullDouble))) {
+                if (ValidateTextbox(textBoxLineofSightGraphPoint2Longitude, labelLineofSightGraphStatus, null, true, ref MainFormStructure.LineofSightGraphOperationInProgress, ref NullDouble)) {
                     MainPoint2Long = (decimal)Globals.ValidatedTextboxInput;
                 } else {
                     return;
                 }
             }
 
-            if (ValidateTextbox(textBoxLineofSightGraphPoint1TransmitterElevation, labelLineofSightGraphStatus, null, true, ref (MainFormStructure.LineofSightGraphOperationInProgress), ref (NullDouble))) {
+            if (ValidateTextbox(textBoxLineofSightGraphPoint1TransmitterElevation, labelLineofSightGraphStatus, null, true, ref MainFormStructure.LineofSightGraphOperationInProgress, ref NullDouble)) {
                 MainPoint1Elevation = (double)Globals.ValidatedTextboxInput;
             } else {
                 return;
             }
 
-            if (ValidateTextbox(textBoxLineofSightGraphPoint2TransmitterElevation, labelLineofSightGraphStatus, null, true, ref (MainFormStructure.LineofSightGraphOperationInProgress), ref (NullDouble))) {
+            if (ValidateTextbox(textBoxLineofSightGraphPoint2TransmitterElevation, labelLineofSightGraphStatus, null, true, ref MainFormStructure.LineofSightGraphOperationInProgress, ref NullDouble)) {
                 MainPoint2Elevation = (double)Globals.ValidatedTextboxInput;
             } else {
                 return;

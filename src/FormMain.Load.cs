@@ -457,7 +457,7 @@ namespace RadioWORKS
 
                 if (strGeographicDataSavedPointsUnSaved != string.Empty)
                 {
-                    strGeographicDataSavedPointsUnSaved = strGeographicDataSavedPointsUnSaved.Remove(strGeographicDataSavedPointsUnSaved.Length - (2), 2);
+                    strGeographicDataSavedPointsUnSaved = strGeographicDataSavedPointsUnSaved.Remove(strGeographicDataSavedPointsUnSaved.Length - 2, 2);
                 }
 
                 config.AppSettings.Settings.Remove("GeographicData-SavedPoints");
@@ -709,7 +709,7 @@ namespace RadioWORKS
 
                 if (strGeographicDataLineofSightProfilesUnSaved != string.Empty)
                 {
-                    strGeographicDataLineofSightProfilesUnSaved = strGeographicDataLineofSightProfilesUnSaved.Remove(strGeographicDataLineofSightProfilesUnSaved.Length - (2), 2);
+                    strGeographicDataLineofSightProfilesUnSaved = strGeographicDataLineofSightProfilesUnSaved.Remove(strGeographicDataLineofSightProfilesUnSaved.Length - 2, 2);
                 }
 
                 config.AppSettings.Settings.Remove("GeographicData-LineofSightProfiles");

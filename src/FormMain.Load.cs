@@ -371,53 +371,53 @@ namespace RadioWORKS
                 // hemisphere, degrees, minutes, seconds, longitude hemisphere, degrees, minutes,
                 // seconds, elevation, unit, which fills indexes 0 to 11. The DEC layout is name,
                 // "DEC", latitude, longitude, elevation, unit, which fills indexes 0 to 5.
-                for (int intGPSearchResult = 0; intGPSearchResult < altGeographicDataSavedPoints.Count; intGPSearchResult++)
+                for (int intOldSavedPoint = 0; intOldSavedPoint < altGeographicDataSavedPoints.Count; intOldSavedPoint++)
                 {
-                    string[] strSeparatorsGPSearchResult = { "##" };
-                    string[] strGPSearchResult;
-                    strGPSearchResult = altGeographicDataSavedPoints[intGPSearchResult].ToString().Split(strSeparatorsGPSearchResult, StringSplitOptions.None);
+                    string[] strSeparatorsOldSavedPointFields = { "##" };
+                    string[] strOldSavedPointFields;
+                    strOldSavedPointFields = altGeographicDataSavedPoints[intOldSavedPoint].ToString().Split(strSeparatorsOldSavedPointFields, StringSplitOptions.None);
 
-                    strName = strGPSearchResult[0];
+                    strName = strOldSavedPointFields[0];
 
-                    if (strGPSearchResult[1] == "DMS")
+                    if (strOldSavedPointFields[1] == "DMS")
                     {
                         // Hemisphere words are shortened to the single letters passed to
                         // GetLatLonDEC.
-                        if (strGPSearchResult[2] == "NORTH")
+                        if (strOldSavedPointFields[2] == "NORTH")
                         {
                             strHemisphereLatitude = "N";
                         }
-                        else if (strGPSearchResult[2] == "SOUTH")
+                        else if (strOldSavedPointFields[2] == "SOUTH")
                         {
                             strHemisphereLatitude = "S";
                         }
 
-                        dblDegreesLatitude = Convert.ToDouble(strGPSearchResult[3]);
-                        dblMinutesLatitude = Convert.ToDouble(strGPSearchResult[4]);
-                        dblSecondsLatitude = Convert.ToDouble(strGPSearchResult[5]);
+                        dblDegreesLatitude = Convert.ToDouble(strOldSavedPointFields[3]);
+                        dblMinutesLatitude = Convert.ToDouble(strOldSavedPointFields[4]);
+                        dblSecondsLatitude = Convert.ToDouble(strOldSavedPointFields[5]);
 
-                        if (strGPSearchResult[6] == "EAST")
+                        if (strOldSavedPointFields[6] == "EAST")
                         {
                             strHemisphereLongitude = "E";
                         }
-                        else if (strGPSearchResult[6] == "WEST")
+                        else if (strOldSavedPointFields[6] == "WEST")
                         {
                             strHemisphereLongitude = "W";
                         }
 
-                        dblDegreesLongitude = Convert.ToDouble(strGPSearchResult[7]);
-                        dblMinutesLongitude = Convert.ToDouble(strGPSearchResult[8]);
-                        dblSecondsLongitude = Convert.ToDouble(strGPSearchResult[9]);
+                        dblDegreesLongitude = Convert.ToDouble(strOldSavedPointFields[7]);
+                        dblMinutesLongitude = Convert.ToDouble(strOldSavedPointFields[8]);
+                        dblSecondsLongitude = Convert.ToDouble(strOldSavedPointFields[9]);
 
                         // Elevation is always stored in metres. A value in feet is multiplied by
                         // 0.3048, so 1000 ft becomes 304.8 m.
-                        if (strGPSearchResult[11] == "m")
+                        if (strOldSavedPointFields[11] == "m")
                         {
-                            dblElevationMeters = Convert.ToDouble(strGPSearchResult[10]);
+                            dblElevationMeters = Convert.ToDouble(strOldSavedPointFields[10]);
                         }
-                        else if (strGPSearchResult[11] == "ft")
+                        else if (strOldSavedPointFields[11] == "ft")
                         {
-                            dblElevationMeters = Convert.ToDouble(strGPSearchResult[10]) * 0.3048;
+                            dblElevationMeters = Convert.ToDouble(strOldSavedPointFields[10]) * 0.3048;
                         }
 
                         LatLonDECResponse objLatLonDECResponse = GetLatLonDEC(strHemisphereLatitude, dblDegreesLatitude, dblMinutesLatitude, dblSecondsLatitude, strHemisphereLongitude, dblDegreesLongitude, dblMinutesLongitude, dblSecondsLongitude);
@@ -425,18 +425,18 @@ namespace RadioWORKS
                         decLatitudeDEC = objLatLonDECResponse.Latitude;
                         decLongitudeDEC = objLatLonDECResponse.Longitude;
                     }
-                    else if (strGPSearchResult[1] == "DEC")
+                    else if (strOldSavedPointFields[1] == "DEC")
                     {
-                        decLatitudeDEC = Convert.ToDecimal(strGPSearchResult[2]);
-                        decLongitudeDEC = Convert.ToDecimal(strGPSearchResult[3]);
+                        decLatitudeDEC = Convert.ToDecimal(strOldSavedPointFields[2]);
+                        decLongitudeDEC = Convert.ToDecimal(strOldSavedPointFields[3]);
 
-                        if (strGPSearchResult[5] == "m")
+                        if (strOldSavedPointFields[5] == "m")
                         {
-                            dblElevationMeters = Convert.ToDouble(strGPSearchResult[4]);
+                            dblElevationMeters = Convert.ToDouble(strOldSavedPointFields[4]);
                         }
-                        else if (strGPSearchResult[5] == "ft")
+                        else if (strOldSavedPointFields[5] == "ft")
                         {
-                            dblElevationMeters = Convert.ToDouble(strGPSearchResult[4]) * 0.3048;
+                            dblElevationMeters = Convert.ToDouble(strOldSavedPointFields[4]) * 0.3048;
                         }
                     }
 
@@ -558,84 +558,84 @@ namespace RadioWORKS
                 // geodesic distance at index 22. The DEC layout is name, "DEC", source latitude,
                 // longitude, elevation, unit in indexes 2 to 5, destination in 6 to 9, and
                 // distance at index 10.
-                for (int intGPSearchResult = 0; intGPSearchResult < altGeographicDataLineofSightProfiles.Count; intGPSearchResult++)
+                for (int intOldLineofSightProfile = 0; intOldLineofSightProfile < altGeographicDataLineofSightProfiles.Count; intOldLineofSightProfile++)
                 {
-                    string[] strSeparatorsGPSearchResult = { "##" };
-                    string[] strGPSearchResult;
-                    strGPSearchResult = altGeographicDataLineofSightProfiles[intGPSearchResult].ToString().Split(strSeparatorsGPSearchResult, StringSplitOptions.None);
+                    string[] strSeparatorsOldLineofSightProfileFields = { "##" };
+                    string[] strOldLineofSightProfileFields;
+                    strOldLineofSightProfileFields = altGeographicDataLineofSightProfiles[intOldLineofSightProfile].ToString().Split(strSeparatorsOldLineofSightProfileFields, StringSplitOptions.None);
 
-                    strName = strGPSearchResult[0];
+                    strName = strOldLineofSightProfileFields[0];
 
-                    if (strGPSearchResult[1] == "DMS")
+                    if (strOldLineofSightProfileFields[1] == "DMS")
                     {
-                        if (strGPSearchResult[2] == "NORTH")
+                        if (strOldLineofSightProfileFields[2] == "NORTH")
                         {
                             strHemisphereLatitudeSource = "N";
                         }
-                        else if (strGPSearchResult[2] == "SOUTH")
+                        else if (strOldLineofSightProfileFields[2] == "SOUTH")
                         {
                             strHemisphereLatitudeSource = "S";
                         }
 
-                        dblDegreesLatitudeSource = Convert.ToDouble(strGPSearchResult[3]);
-                        dblMinutesLatitudeSource = Convert.ToDouble(strGPSearchResult[4]);
-                        dblSecondsLatitudeSource = Convert.ToDouble(strGPSearchResult[5]);
+                        dblDegreesLatitudeSource = Convert.ToDouble(strOldLineofSightProfileFields[3]);
+                        dblMinutesLatitudeSource = Convert.ToDouble(strOldLineofSightProfileFields[4]);
+                        dblSecondsLatitudeSource = Convert.ToDouble(strOldLineofSightProfileFields[5]);
 
-                        if (strGPSearchResult[6] == "EAST")
+                        if (strOldLineofSightProfileFields[6] == "EAST")
                         {
                             strHemisphereLongitudeSource = "E";
                         }
-                        else if (strGPSearchResult[6] == "WEST")
+                        else if (strOldLineofSightProfileFields[6] == "WEST")
                         {
                             strHemisphereLongitudeSource = "W";
                         }
 
-                        dblDegreesLongitudeSource = Convert.ToDouble(strGPSearchResult[7]);
-                        dblMinutesLongitudeSource = Convert.ToDouble(strGPSearchResult[8]);
-                        dblSecondsLongitudeSource = Convert.ToDouble(strGPSearchResult[9]);
+                        dblDegreesLongitudeSource = Convert.ToDouble(strOldLineofSightProfileFields[7]);
+                        dblMinutesLongitudeSource = Convert.ToDouble(strOldLineofSightProfileFields[8]);
+                        dblSecondsLongitudeSource = Convert.ToDouble(strOldLineofSightProfileFields[9]);
 
-                        if (strGPSearchResult[11] == "m")
+                        if (strOldLineofSightProfileFields[11] == "m")
                         {
-                            dblElevationMetersSource = Convert.ToDouble(strGPSearchResult[10]);
+                            dblElevationMetersSource = Convert.ToDouble(strOldLineofSightProfileFields[10]);
                         }
-                        else if (strGPSearchResult[11] == "ft")
+                        else if (strOldLineofSightProfileFields[11] == "ft")
                         {
-                            dblElevationMetersSource = Convert.ToDouble(strGPSearchResult[10]) * 0.3048;
+                            dblElevationMetersSource = Convert.ToDouble(strOldLineofSightProfileFields[10]) * 0.3048;
                         }
 
-                        if (strGPSearchResult[12] == "NORTH")
+                        if (strOldLineofSightProfileFields[12] == "NORTH")
                         {
                             strHemisphereLatitudeDestination = "N";
                         }
-                        else if (strGPSearchResult[12] == "SOUTH")
+                        else if (strOldLineofSightProfileFields[12] == "SOUTH")
                         {
                             strHemisphereLatitudeDestination = "S";
                         }
 
-                        dblDegreesLatitudeDestination = Convert.ToDouble(strGPSearchResult[13]);
-                        dblMinutesLatitudeDestination = Convert.ToDouble(strGPSearchResult[14]);
-                        dblSecondsLatitudeDestination = Convert.ToDouble(strGPSearchResult[15]);
+                        dblDegreesLatitudeDestination = Convert.ToDouble(strOldLineofSightProfileFields[13]);
+                        dblMinutesLatitudeDestination = Convert.ToDouble(strOldLineofSightProfileFields[14]);
+                        dblSecondsLatitudeDestination = Convert.ToDouble(strOldLineofSightProfileFields[15]);
 
-                        if (strGPSearchResult[16] == "EAST")
+                        if (strOldLineofSightProfileFields[16] == "EAST")
                         {
                             strHemisphereLongitudeDestination = "E";
                         }
-                        else if (strGPSearchResult[16] == "WEST")
+                        else if (strOldLineofSightProfileFields[16] == "WEST")
                         {
                             strHemisphereLongitudeDestination = "W";
                         }
 
-                        dblDegreesLongitudeDestination = Convert.ToDouble(strGPSearchResult[17]);
-                        dblMinutesLongitudeDestination = Convert.ToDouble(strGPSearchResult[18]);
-                        dblSecondsLongitudeDestination = Convert.ToDouble(strGPSearchResult[19]);
+                        dblDegreesLongitudeDestination = Convert.ToDouble(strOldLineofSightProfileFields[17]);
+                        dblMinutesLongitudeDestination = Convert.ToDouble(strOldLineofSightProfileFields[18]);
+                        dblSecondsLongitudeDestination = Convert.ToDouble(strOldLineofSightProfileFields[19]);
 
-                        if (strGPSearchResult[21] == "m")
+                        if (strOldLineofSightProfileFields[21] == "m")
                         {
-                            dblElevationMetersDestination = Convert.ToDouble(strGPSearchResult[20]);
+                            dblElevationMetersDestination = Convert.ToDouble(strOldLineofSightProfileFields[20]);
                         }
-                        else if (strGPSearchResult[21] == "ft")
+                        else if (strOldLineofSightProfileFields[21] == "ft")
                         {
-                            dblElevationMetersDestination = Convert.ToDouble(strGPSearchResult[20]) * 0.3048;
+                            dblElevationMetersDestination = Convert.ToDouble(strOldLineofSightProfileFields[20]) * 0.3048;
                         }
 
                         // The distance field may be absent or unparsable. Either failure,
@@ -643,7 +643,7 @@ namespace RadioWORKS
                         // distance becomes 0.
                         try
                         {
-                            dblGeodesicDistance = Convert.ToDouble(strGPSearchResult[22]);
+                            dblGeodesicDistance = Convert.ToDouble(strOldLineofSightProfileFields[22]);
                         }
                         catch (Exception)
                         {
@@ -658,35 +658,35 @@ namespace RadioWORKS
                         decLatitudeDestinationDEC = objLatLonDECResponseDestination.Latitude;
                         decLongitudeDestinationDEC = objLatLonDECResponseDestination.Longitude;
                     }
-                    else if (strGPSearchResult[1] == "DEC")
+                    else if (strOldLineofSightProfileFields[1] == "DEC")
                     {
-                        decLatitudeSourceDEC = Convert.ToDecimal(strGPSearchResult[2]);
-                        decLongitudeSourceDEC = Convert.ToDecimal(strGPSearchResult[3]);
+                        decLatitudeSourceDEC = Convert.ToDecimal(strOldLineofSightProfileFields[2]);
+                        decLongitudeSourceDEC = Convert.ToDecimal(strOldLineofSightProfileFields[3]);
 
-                        if (strGPSearchResult[5] == "m")
+                        if (strOldLineofSightProfileFields[5] == "m")
                         {
-                            dblElevationMetersSource = Convert.ToDouble(strGPSearchResult[4]);
+                            dblElevationMetersSource = Convert.ToDouble(strOldLineofSightProfileFields[4]);
                         }
-                        else if (strGPSearchResult[5] == "ft")
+                        else if (strOldLineofSightProfileFields[5] == "ft")
                         {
-                            dblElevationMetersSource = Convert.ToDouble(strGPSearchResult[4]) * 0.3048;
+                            dblElevationMetersSource = Convert.ToDouble(strOldLineofSightProfileFields[4]) * 0.3048;
                         }
 
-                        decLatitudeDestinationDEC = Convert.ToDecimal(strGPSearchResult[6]);
-                        decLongitudeDestinationDEC = Convert.ToDecimal(strGPSearchResult[7]);
+                        decLatitudeDestinationDEC = Convert.ToDecimal(strOldLineofSightProfileFields[6]);
+                        decLongitudeDestinationDEC = Convert.ToDecimal(strOldLineofSightProfileFields[7]);
 
-                        if (strGPSearchResult[9] == "m")
+                        if (strOldLineofSightProfileFields[9] == "m")
                         {
-                            dblElevationMetersDestination = Convert.ToDouble(strGPSearchResult[8]);
+                            dblElevationMetersDestination = Convert.ToDouble(strOldLineofSightProfileFields[8]);
                         }
-                        else if (strGPSearchResult[9] == "ft")
+                        else if (strOldLineofSightProfileFields[9] == "ft")
                         {
-                            dblElevationMetersDestination = Convert.ToDouble(strGPSearchResult[8]) * 0.3048;
+                            dblElevationMetersDestination = Convert.ToDouble(strOldLineofSightProfileFields[8]) * 0.3048;
                         }
 
                         try
                         {
-                            dblGeodesicDistance = Convert.ToDouble(strGPSearchResult[10]);
+                            dblGeodesicDistance = Convert.ToDouble(strOldLineofSightProfileFields[10]);
                         }
                         catch (Exception)
                         {

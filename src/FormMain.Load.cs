@@ -158,8 +158,8 @@ namespace RadioWORKS
             }
 
             // Text that is not an integer, including an empty string, raises FormatException and
-            // resets the port to 0. A valid number is written back in plain integer form, so "
-            // 8080" is stored as "8080".
+            // resets the port to 0. A valid number is written back in plain integer form, so
+            // " 8080" is stored as "8080".
             if (config.AppSettings.Settings["ProxyServerPort"].Value != null)
             {
                 try

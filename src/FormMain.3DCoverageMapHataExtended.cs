@@ -49,7 +49,7 @@ namespace RadioWORKS
                 LonMinutes = 0;
                 LonSeconds = 0;
                 // ElevationQuery DMS Latitude Degrees Validation
-                if(ValidateTextbox((CustomTextBox)(textBox3DCoverageMapElevationDataDMSLatDegrees), (Label)label3DCoverageMapElevationDataStatus, (Label)label3DCoverageMapElevationDataResult, true, ref _3DCoverageMapElevationDataOperationInProgress, ref NullDouble))
+                if(ValidateTextbox(textBox3DCoverageMapElevationDataDMSLatDegrees, label3DCoverageMapElevationDataStatus, label3DCoverageMapElevationDataResult, true, ref _3DCoverageMapElevationDataOperationInProgress, ref NullDouble))
                 {
                     // Degrees and minutes are truncated to whole numbers; only the seconds keep
                     // their fraction.
@@ -60,7 +60,7 @@ namespace RadioWORKS
                     return;
                 }
                 // ElevationQuery DMS Latitude Minutes Validation
-                if(ValidateTextbox((CustomTextBox)(textBox3DCoverageMapElevationDataDMSLatMinutes), (Label)label3DCoverageMapElevationDataStatus, (Label)label3DCoverageMapElevationDataResult, true, ref _3DCoverageMapElevationDataOperationInProgress, ref NullDouble))
+                if(ValidateTextbox(textBox3DCoverageMapElevationDataDMSLatMinutes, label3DCoverageMapElevationDataStatus, label3DCoverageMapElevationDataResult, true, ref _3DCoverageMapElevationDataOperationInProgress, ref NullDouble))
                 {
                     LatMinutes = (int)Globals.ValidatedTextboxInput;
                 }
@@ -69,7 +69,7 @@ namespace RadioWORKS
                     return;
                 }
                 // ElevationQuery DMS Latitude Seconds Validation
-                if(ValidateTextbox((CustomTextBox)(textBox3DCoverageMapElevationDataDMSLatSeconds), (Label)label3DCoverageMapElevationDataStatus, (Label)label3DCoverageMapElevationDataResult, true, ref _3DCoverageMapElevationDataOperationInProgress, ref NullDouble))
+                if(ValidateTextbox(textBox3DCoverageMapElevationDataDMSLatSeconds, label3DCoverageMapElevationDataStatus, label3DCoverageMapElevationDataResult, true, ref _3DCoverageMapElevationDataOperationInProgress, ref NullDouble))
                 {
                     LatSeconds = (double)Globals.ValidatedTextboxInput;
                 }
@@ -78,7 +78,7 @@ namespace RadioWORKS
                     return;
                 }
                 // ElevationQuery DMS Longitude Degrees Validation
-                if(ValidateTextbox((CustomTextBox)(textBox3DCoverageMapElevationDataDMSLonDegrees), (Label)label3DCoverageMapElevationDataStatus, (Label)label3DCoverageMapElevationDataResult, true, ref _3DCoverageMapElevationDataOperationInProgress, ref NullDouble))
+                if(ValidateTextbox(textBox3DCoverageMapElevationDataDMSLonDegrees, label3DCoverageMapElevationDataStatus, label3DCoverageMapElevationDataResult, true, ref _3DCoverageMapElevationDataOperationInProgress, ref NullDouble))
                 {
                     LonDegrees = (int)Globals.ValidatedTextboxInput;
                 }
@@ -87,7 +87,7 @@ namespace RadioWORKS
                     return;
                 }
                 // ElevationQuery DMS Longitude Minutes Validation
-                if(ValidateTextbox((CustomTextBox)(textBox3DCoverageMapElevationDataDMSLonMinutes), (Label)label3DCoverageMapElevationDataStatus, (Label)label3DCoverageMapElevationDataResult, true, ref _3DCoverageMapElevationDataOperationInProgress, ref NullDouble))
+                if(ValidateTextbox(textBox3DCoverageMapElevationDataDMSLonMinutes, label3DCoverageMapElevationDataStatus, label3DCoverageMapElevationDataResult, true, ref _3DCoverageMapElevationDataOperationInProgress, ref NullDouble))
                 {
                     LonMinutes = (int)Globals.ValidatedTextboxInput;
                 }
@@ -96,7 +96,7 @@ namespace RadioWORKS
                     return;
                 }
                 // ElevationQuery DMS Longitude Seconds Validation
-                if(ValidateTextbox((CustomTextBox)(textBox3DCoverageMapElevationDataDMSLonSeconds), (Label)label3DCoverageMapElevationDataStatus, (Label)label3DCoverageMapElevationDataResult, true, ref _3DCoverageMapElevationDataOperationInProgress, ref NullDouble))
+                if(ValidateTextbox(textBox3DCoverageMapElevationDataDMSLonSeconds, label3DCoverageMapElevationDataStatus, label3DCoverageMapElevationDataResult, true, ref _3DCoverageMapElevationDataOperationInProgress, ref NullDouble))
                 {
                     LonSeconds = (double)Globals.ValidatedTextboxInput;
                 }
@@ -129,7 +129,7 @@ namespace RadioWORKS
             }
             else if (radioButton3DCoverageMapElevationDataDecimal.Checked)
             {
-                if (ValidateTextbox((CustomTextBox)(textBox3DCoverageMapElevationDataLatitude), (Label)label3DCoverageMapElevationDataStatus, (Label)label3DCoverageMapElevationDataResult, true, ref _3DCoverageMapElevationDataOperationInProgress, ref NullDouble))
+                if (ValidateTextbox(textBox3DCoverageMapElevationDataLatitude, label3DCoverageMapElevationDataStatus, label3DCoverageMapElevationDataResult, true, ref _3DCoverageMapElevationDataOperationInProgress, ref NullDouble))
                 {
                     Latitude = (decimal)Globals.ValidatedTextboxInput;
                 }
@@ -137,7 +137,7 @@ namespace RadioWORKS
                 {
                     return;
                 }
-                if (ValidateTextbox((CustomTextBox)(textBox3DCoverageMapElevationDataLongitude), (Label)label3DCoverageMapElevationDataStatus, (Label)label3DCoverageMapElevationDataResult, true, ref _3DCoverageMapElevationDataOperationInProgress, ref NullDouble))
+                if (ValidateTextbox(textBox3DCoverageMapElevationDataLongitude, label3DCoverageMapElevationDataStatus, label3DCoverageMapElevationDataResult, true, ref _3DCoverageMapElevationDataOperationInProgress, ref NullDouble))
                 {
                     Longitude = (decimal)Globals.ValidatedTextboxInput;
                 }
@@ -147,7 +147,7 @@ namespace RadioWORKS
                 }
             }
             // Validate Transmit Elevation Input
-            if (ValidateTextbox((CustomTextBox)(textBox3DCoverageMapElevationDataTransmitterElevation), (Label)label3DCoverageMapElevationDataStatus, (Label)label3DCoverageMapElevationDataResult, true, ref _3DCoverageMapElevationDataOperationInProgress, ref NullDouble))
+            if (ValidateTextbox(textBox3DCoverageMapElevationDataTransmitterElevation, label3DCoverageMapElevationDataStatus, label3DCoverageMapElevationDataResult, true, ref _3DCoverageMapElevationDataOperationInProgress, ref NullDouble))
             {
                 TransmitterElevation = (double)Globals.ValidatedTextboxInput;
             }

@@ -630,8 +630,8 @@ namespace RadioWORKS
             CalculateOperationSuccess = false;
             // The mouse arguments only satisfy the handler's signature; the click position is not
             // used.
-            MouseEventArgs Temp = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
-            buttonHataExtendedCalculate_Click(sender, Temp);
+            MouseEventArgs LeftClick = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+            buttonHataExtendedCalculate_Click(sender, LeftClick);
             if (CalculateOperationSuccess)
             {
                 Form FormDistanceLossGraphForm = new FormDistanceLossGraph("COST Extended Hata Model");

@@ -384,8 +384,8 @@ namespace RadioWORKS
 			double graphPointLoss = pathLoss;
 
 			// Distance Array
-			double actualDistance1 = 0;
-			double actualDistance2 = 0;
+			double minDistance = 0;
+			double maxDistance = 0;
 
 			double[] arrayDistance = new double[50];
 			double[] arrayLoss = new double[50];
@@ -396,26 +396,26 @@ namespace RadioWORKS
 			// range the search also uses. Example: 30 km gives a span of 15 to 60 km.
 			if(graphPointDistance/2 >= 1)
 			{
-				actualDistance1 = graphPointDistance/2;
+				minDistance = graphPointDistance/2;
 			}
 			else
 			{
-				actualDistance1 = 1;
+				minDistance = 1;
 			}
 			if(graphPointDistance*2 <= 100)
 			{
-				actualDistance2 = graphPointDistance*2;
+				maxDistance = graphPointDistance*2;
 			}
 			else
 			{
-				actualDistance2 = 100;
+				maxDistance = 100;
 			}
 
 			// Dividing by 50 instead of 49 makes the last point one step short of the upper bound.
 			// Example: 15 to 60 km gives steps of 0.9 km, so the last point is 59.1 km.
-			step = (actualDistance2 - actualDistance1) / 50;
+			step = (maxDistance - minDistance) / 50;
 
-			arrayDistance[0] = actualDistance1;
+			arrayDistance[0] = minDistance;
 
 			for(int i = 1; i < 50; i++)
 			{
@@ -692,8 +692,8 @@ namespace RadioWORKS
 			double graphPointLoss = pathLoss;
 
 			// Distance Array
-			double actualDistance1 = 0;
-			double actualDistance2 = 0;
+			double minDistance = 0;
+			double maxDistance = 0;
 
 			double[] arrayDistance = new double[50];
 			double[] arrayLoss = new double[50];
@@ -704,24 +704,24 @@ namespace RadioWORKS
 			// that stop one step short of the upper bound.
 			if(graphPointDistance/2 >= 1)
 			{
-				actualDistance1 = graphPointDistance/2;
+				minDistance = graphPointDistance/2;
 			}
 			else
 			{
-				actualDistance1 = 1;
+				minDistance = 1;
 			}
 			if(graphPointDistance*2 <= 100)
 			{
-				actualDistance2 = graphPointDistance*2;
+				maxDistance = graphPointDistance*2;
 			}
 			else
 			{
-				actualDistance2 = 100;
+				maxDistance = 100;
 			}
 
-			step = (actualDistance2 - actualDistance1) / 50;
+			step = (maxDistance - minDistance) / 50;
 
-			arrayDistance[0] = actualDistance1;
+			arrayDistance[0] = minDistance;
 
 			for(int i = 1; i < 50; i++)
 			{

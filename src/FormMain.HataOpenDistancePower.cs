@@ -10,16 +10,16 @@ namespace RadioWORKS
 
         private void buttonHataOpenCalculate_Click(object sender, EventArgs e)
         {
-            double variableHb = 0;
-            double variableHm = 0;
-            double variableD = 0;
-            double variableF = 0;
-            double variableLos = 0;
+            double baseHeight = 0;
+            double mobileHeight = 0;
+            double distance = 0;
+            double frequency = 0;
+            double maxLoss = 0;
 
 
-            double variableLb = 0;
-            double variableC = 0;
-            double variableAhm = 0;
+            double mobileCorrectionFactor = 0;
+            double pathLoss = 0;
+            double distanceExponent = 0;
 
             
 
@@ -28,7 +28,7 @@ namespace RadioWORKS
             if (ValidateTextbox(textBoxHataOpenBaseHeight, null, labelHataOpenResult, false,
                 ref NullBool, ref CalculatedPathLossStructure.HataOpen))
             {
-                variableHb = (double)Globals.ValidatedTextboxInput;
+                baseHeight = (double)Globals.ValidatedTextboxInput;
             }
             else
             {
@@ -38,7 +38,7 @@ namespace RadioWORKS
             if (ValidateTextbox(textBoxHataOpenMobileHeight, null, labelHataOpenResult, false,
                 ref NullBool, ref CalculatedPathLossStructure.HataOpen))
             {
-                variableHm = (double)Globals.ValidatedTextboxInput;
+                mobileHeight = (double)Globals.ValidatedTextboxInput;
             }
             else
             {
@@ -50,7 +50,7 @@ namespace RadioWORKS
                 if (ValidateTextbox(textBoxHataOpenDistance, null, labelHataOpenResult, false,
                     ref NullBool, ref CalculatedPathLossStructure.HataOpen))
                 {
-                    variableD = (double)Globals.ValidatedTextboxInput;
+                    distance = (double)Globals.ValidatedTextboxInput;
                 }
                 else
                 {
@@ -63,7 +63,7 @@ namespace RadioWORKS
                 if (ValidateTextbox(textBoxHataOpenPathLoss, null, labelHataOpenResult, false,
                     ref NullBool, ref CalculatedPathLossStructure.HataOpen))
                 {
-                    variableLos = (double)Globals.ValidatedTextboxInput;
+                    maxLoss = (double)Globals.ValidatedTextboxInput;
                 }
                 else
                 {
@@ -74,7 +74,7 @@ namespace RadioWORKS
             if (ValidateTextbox(textBoxHataOpenFrequency, null, labelHataOpenResult, false,
                 ref NullBool, ref CalculatedPathLossStructure.HataOpen))
             {
-                variableF = (double)Globals.ValidatedTextboxInput;
+                frequency = (double)Globals.ValidatedTextboxInput;
             }
             else
             {
@@ -94,29 +94,29 @@ namespace RadioWORKS
                     {
                         // Mobile-antenna height correction for the small-city option. It uses both
                         // frequency and mobile height.
-                        variableLb = 0.8 + ((1.1 * Math.Log10(variableF) - 0.7) * variableHm) - 1.56 * Math.Log10(variableF);
+                        mobileCorrectionFactor = 0.8 + ((1.1 * Math.Log10(frequency) - 0.7) * mobileHeight) - 1.56 * Math.Log10(frequency);
                     }
                     else if (radioButtonHataOpenCityLarge.Checked)
                     {
                         // Large-city correction has separate fits for 150–200 and 200–1500.
-                        // Outside both ranges variableLb is not assigned here and keeps its
-                        // previous value.
-                        if (variableF >= 150 && variableF <= 200)
+                        // Outside both ranges mobileCorrectionFactor is not assigned here and
+                        // keeps its previous value.
+                        if (frequency >= 150 && frequency <= 200)
                         {
-                            variableLb = 8.29 * Math.Pow(Math.Log10(variableHm * 1.54), 2) - 1.1;
+                            mobileCorrectionFactor = 8.29 * Math.Pow(Math.Log10(mobileHeight * 1.54), 2) - 1.1;
                         }
-                        else if (variableF > 200 && variableF <= 1500)
+                        else if (frequency > 200 && frequency <= 1500)
                         {
-                            variableLb = 3.2 * Math.Pow(Math.Log10(variableHm * 11.75), 2) - 4.97;
+                            mobileCorrectionFactor = 3.2 * Math.Pow(Math.Log10(mobileHeight * 11.75), 2) - 4.97;
                         }
                     }
 
                     // Up to 20 km the distance term is a plain log10(d). This same branch is
                     // repeated in the searches and the graph loop, so all four places must stay
                     // identical or the graph will not pass through the result point.
-                    if (variableD <= 20)
+                    if (distance <= 20)
                     {
-                        variableAhm = 1;
+                        distanceExponent = 1;
                     }
                     else
                     {
@@ -124,49 +124,49 @@ namespace RadioWORKS
                         // example, hb = 30, f = 900, d = 40 gives about 1 + 0.340 × 0.383 ≈ 1.130.
                         // At d = 20 the log term is 0, so both branches give 1 and the curve has
                         // no jump.
-                        variableAhm = 1 + (0.14 + (0.000187 * variableF) + (0.00107 * (variableHb/Math.Sqrt(1 + (0.00000700 * Math.Pow(variableHb, 2)))))) * Math.Pow(Math.Log10(variableD / 20), 0.8);
+                        distanceExponent = 1 + (0.14 + (0.000187 * frequency) + (0.00107 * (baseHeight/Math.Sqrt(1 + (0.00000700 * Math.Pow(baseHeight, 2)))))) * Math.Pow(Math.Log10(distance / 20), 0.8);
                     }
 
                     // The base loss in dB. It is the frequency and base-height terms, minus the
-                    // mobile-height correction variableLb, plus the distance slope times log10(d)
-                    // raised to variableAhm.
-                    variableC = (69.55) + (26.16 * (Math.Log10(variableF))) - (13.82 * (Math.Log10(variableHb))) - (variableLb) + (44.9 - 6.55 * Math.Log10(variableHb)) * (Math.Pow(Math.Log10(variableD),variableAhm));
+                    // mobile-height correction mobileCorrectionFactor, plus the distance slope
+                    // times log10(d) raised to distanceExponent.
+                    pathLoss = (69.55) + (26.16 * (Math.Log10(frequency))) - (13.82 * (Math.Log10(baseHeight))) - (mobileCorrectionFactor) + (44.9 - 6.55 * Math.Log10(baseHeight)) * (Math.Pow(Math.Log10(distance),distanceExponent));
 
                     // Open-area correction subtracted from the base loss. It depends only on
                     // frequency, so it shifts the whole curve without changing its slope.
-                    variableC = variableC - 4.78 * Math.Pow(Math.Log10(variableF),2) + 18.33 * Math.Log10(variableF) - 40.97;
+                    pathLoss = pathLoss - 4.78 * Math.Pow(Math.Log10(frequency),2) + 18.33 * Math.Log10(frequency) - 40.97;
 
                     // The loss is clamped at zero so that a very short range or extreme inputs
                     // never report a negative loss.
-                    if (variableC < 0)
-                        variableC = 0;
+                    if (pathLoss < 0)
+                        pathLoss = 0;
 
-                    CalculatedPathLossStructure.HataOpen = variableC;
+                    CalculatedPathLossStructure.HataOpen = pathLoss;
                     // BeginInvoke queues the label update, which runs after this handler returns.
-                    BeginInvoke(DelegateInstance_LabelTextUpdate, labelHataOpenResult, string.Format("{0:N2}", variableC) + " dB");
+                    BeginInvoke(DelegateInstance_LabelTextUpdate, labelHataOpenResult, string.Format("{0:N2}", pathLoss) + " dB");
                     break;
                 }
                 else
                 {
                     
-                    // Both values must start at zero. The coarse search counts up from D = 0 and
-                    // relies on C = 0 being below any positive Max Loss.
-                    variableD = 0;
-                    variableC = 0;
+                    // Both values must start at zero. The coarse search counts up from distance = 0
+                    // and relies on pathLoss = 0 being below any positive Max Loss.
+                    distance = 0;
+                    pathLoss = 0;
 
                     if (radioButtonHataOpenCitySmall.Checked)
                     {
-                        variableLb = 0.8 + ((1.1 * Math.Log10(variableF) - 0.7) * variableHm) - 1.56 * Math.Log10(variableF);
+                        mobileCorrectionFactor = 0.8 + ((1.1 * Math.Log10(frequency) - 0.7) * mobileHeight) - 1.56 * Math.Log10(frequency);
                     }
                     else if (radioButtonHataOpenCityLarge.Checked)
                     {
-                        if (variableF >= 150 && variableF <= 200)
+                        if (frequency >= 150 && frequency <= 200)
                         {
-                            variableLb = 8.29 * Math.Pow(Math.Log10(variableHm * 1.54), 2) - 1.1;
+                            mobileCorrectionFactor = 8.29 * Math.Pow(Math.Log10(mobileHeight * 1.54), 2) - 1.1;
                         }
-                        else if (variableF > 200 && variableF <= 1500)
+                        else if (frequency > 200 && frequency <= 1500)
                         {
-                            variableLb = 3.2 * Math.Pow(Math.Log10(variableHm * 11.75), 2) - 4.97;
+                            mobileCorrectionFactor = 3.2 * Math.Pow(Math.Log10(mobileHeight * 11.75), 2) - 4.97;
                         }
                     }
 
@@ -174,29 +174,29 @@ namespace RadioWORKS
                     // loss reaches Max Loss. The result overshoots the answer by less than 1 km.
                     // If Max Loss is zero or negative, this loop never runs and the fine search
                     // fails at once with the minimum-distance message.
-                    while (variableC < variableLos)
+                    while (pathLoss < maxLoss)
                     {
-                        variableD = variableD + 1;
+                        distance = distance + 1;
 
                         // The model is only evaluated up to 100 km. The increment runs before this
                         // check, so the first rejected step is 101 km.
-                        if (variableD <= 100)
+                        if (distance <= 100)
                         {
-                            if (variableD <= 20)
+                            if (distance <= 20)
                             {
-                                variableAhm = 1;
+                                distanceExponent = 1;
                             }
                             else
                             {
-                                variableAhm = 1 + (0.14 + (0.000187 * variableF) + (0.00107 * (variableHb / Math.Sqrt(1 + (0.00000700 * Math.Pow(variableHb, 2)))))) * Math.Pow(Math.Log10(variableD / 20), 0.8);
+                                distanceExponent = 1 + (0.14 + (0.000187 * frequency) + (0.00107 * (baseHeight / Math.Sqrt(1 + (0.00000700 * Math.Pow(baseHeight, 2)))))) * Math.Pow(Math.Log10(distance / 20), 0.8);
                             }
 
-                            variableC = (69.55) + (26.16 * (Math.Log10(variableF))) - (13.82 * (Math.Log10(variableHb))) - (variableLb) + (44.9 - 6.55 * Math.Log10(variableHb)) * (Math.Pow(Math.Log10(variableD), variableAhm));
+                            pathLoss = (69.55) + (26.16 * (Math.Log10(frequency))) - (13.82 * (Math.Log10(baseHeight))) - (mobileCorrectionFactor) + (44.9 - 6.55 * Math.Log10(baseHeight)) * (Math.Pow(Math.Log10(distance), distanceExponent));
 
-                            variableC = variableC - 4.78 * Math.Pow(Math.Log10(variableF), 2) + 18.33 * Math.Log10(variableF) - 40.97;
+                            pathLoss = pathLoss - 4.78 * Math.Pow(Math.Log10(frequency), 2) + 18.33 * Math.Log10(frequency) - 40.97;
 
-                            if (variableC < 0)
-                                variableC = 0;
+                            if (pathLoss < 0)
+                                pathLoss = 0;
                         }
                         else
                         {
@@ -215,13 +215,13 @@ namespace RadioWORKS
                     // distance left is the first hundredth below the crossing. Repeated
                     // subtraction of 0.01 in binary floating point drifts slightly, so the result
                     // is close to a hundredth but not exact.
-                    while (variableC >= variableLos)
+                    while (pathLoss >= maxLoss)
                     {
-                        variableD -= 0.01;
+                        distance -= 0.01;
 
                         // 1 km is the lower distance limit of the model. Stepping below it aborts
                         // instead of returning a distance.
-                        if (variableD < 1)
+                        if (distance < 1)
                         {
                             MessageBox.Show(ActiveForm, "A distance cannot be calculated using the provided parameters without violating the minimum distance limit of this model!\n\n" +
                                             "Please raise your Max Loss value, or try adjusting other parameters.", "RadioWORKS",
@@ -231,32 +231,32 @@ namespace RadioWORKS
                             return;
                         }
 
-                        if (variableD <= 20)
+                        if (distance <= 20)
                         {
-                            variableAhm = 1;
+                            distanceExponent = 1;
                         }
                         else
                         {
-                            variableAhm = 1 + (0.14 + (0.000187 * variableF) + (0.00107 * (variableHb / Math.Sqrt(1 + (0.00000700 * Math.Pow(variableHb, 2)))))) * Math.Pow(Math.Log10(variableD / 20), 0.8);
+                            distanceExponent = 1 + (0.14 + (0.000187 * frequency) + (0.00107 * (baseHeight / Math.Sqrt(1 + (0.00000700 * Math.Pow(baseHeight, 2)))))) * Math.Pow(Math.Log10(distance / 20), 0.8);
                         }
 
-                        variableC = (69.55) + (26.16 * (Math.Log10(variableF))) - (13.82 * (Math.Log10(variableHb))) - (variableLb) + (44.9 - 6.55 * Math.Log10(variableHb)) * (Math.Pow(Math.Log10(variableD),variableAhm));
+                        pathLoss = (69.55) + (26.16 * (Math.Log10(frequency))) - (13.82 * (Math.Log10(baseHeight))) - (mobileCorrectionFactor) + (44.9 - 6.55 * Math.Log10(baseHeight)) * (Math.Pow(Math.Log10(distance),distanceExponent));
 
-                        variableC = variableC - 4.78 * Math.Pow(Math.Log10(variableF),2) + 18.33 * Math.Log10(variableF) - 40.97;
+                        pathLoss = pathLoss - 4.78 * Math.Pow(Math.Log10(frequency),2) + 18.33 * Math.Log10(frequency) - 40.97;
 
-                        if (variableC < 0)
-                            variableC = 0;
+                        if (pathLoss < 0)
+                            pathLoss = 0;
                     }
 
-                    // D is in km, and 0.62 converts it to miles. For example, 10 km shows as 6.20
-                    // mi. Any other unit setting leaves the label unchanged.
+                    // The distance is in km, and 0.62 converts it to miles. For example, 10 km
+                    // shows as 6.20 mi. Any other unit setting leaves the label unchanged.
                     if (Globals.UnitsOfMeasurement == "US")
                     {
-                        BeginInvoke(DelegateInstance_LabelTextUpdate, labelHataOpenResult, string.Format("{0:N2}", (variableD * 0.62)) + " mi");
+                        BeginInvoke(DelegateInstance_LabelTextUpdate, labelHataOpenResult, string.Format("{0:N2}", (distance * 0.62)) + " mi");
                     }
                     else if (Globals.UnitsOfMeasurement == "Metric")
                     {
-                        BeginInvoke(DelegateInstance_LabelTextUpdate, labelHataOpenResult, string.Format("{0:N2}", variableD) + " km");
+                        BeginInvoke(DelegateInstance_LabelTextUpdate, labelHataOpenResult, string.Format("{0:N2}", distance) + " km");
                     }
 
                     break;
@@ -268,15 +268,15 @@ namespace RadioWORKS
 
             //Hata Open Graph Data Calculation
 
-            double resultDistance = variableD;
+            double resultDistance = distance;
             // In distance mode this is the computed loss. After a search it is the loss at the
             // found distance, which is just under Max Loss.
-            double resultMaxLoss = variableC;
+            double resultLoss = pathLoss;
             double setMinRange = 0;
             double setMaxRange = 0;
             double[] hataODISTANCE = new double[50];
             double[] hataOLOSS = new double[50];
-            double range = 0;
+            double step = 0;
 
             // The graph spans half to double the result distance, kept within 1–100 km. For
             // example, d = 10 gives 5 to 20 with a step of 0.3. There are 50 points from 5.0 to
@@ -299,13 +299,13 @@ namespace RadioWORKS
                 setMaxRange = 100;
             }
 
-            range = (setMaxRange - setMinRange) / 50;
+            step = (setMaxRange - setMinRange) / 50;
             hataODISTANCE[0] = setMinRange;
 
 
             for (int i = 1; i < 50; i++)
             {
-                hataODISTANCE[i] = hataODISTANCE[i - 1] + range;
+                hataODISTANCE[i] = hataODISTANCE[i - 1] + step;
             }
 
 
@@ -314,17 +314,17 @@ namespace RadioWORKS
             {
                 // The correction is recomputed from the same inputs, so the graph curve matches
                 // the value shown.
-                variableLb = 0.8 + ((1.1 * Math.Log10(variableF) - 0.7) * variableHm) - 1.56 * Math.Log10(variableF);
+                mobileCorrectionFactor = 0.8 + ((1.1 * Math.Log10(frequency) - 0.7) * mobileHeight) - 1.56 * Math.Log10(frequency);
             }
             else if (radioButtonHataOpenCityLarge.Checked)
             {
-                if (variableF >= 150 && variableF <= 200)
+                if (frequency >= 150 && frequency <= 200)
                 {
-                    variableLb = 8.29 * Math.Pow(Math.Log10(variableHm * 1.54), 2) - 1.1;
+                    mobileCorrectionFactor = 8.29 * Math.Pow(Math.Log10(mobileHeight * 1.54), 2) - 1.1;
                 }
-                else if (variableF > 200 && variableF <= 1500)
+                else if (frequency > 200 && frequency <= 1500)
                 {
-                    variableLb = 3.2 * Math.Pow(Math.Log10(variableHm * 11.75), 2) - 4.97;
+                    mobileCorrectionFactor = 3.2 * Math.Pow(Math.Log10(mobileHeight * 11.75), 2) - 4.97;
                 }
             }
 
@@ -332,25 +332,25 @@ namespace RadioWORKS
             {
                 if (hataODISTANCE[i] <= 20)
                 {
-                    variableAhm = 1;
+                    distanceExponent = 1;
                 }
                 else
                 {
-                    variableAhm = 1 + (0.14 + (0.000187 * variableF) + (0.00107 * (variableHb/Math.Sqrt(1 + (0.00000700 * Math.Pow(variableHb, 2)))))) * Math.Pow(Math.Log10(hataODISTANCE[i] / 20), 0.8);
+                    distanceExponent = 1 + (0.14 + (0.000187 * frequency) + (0.00107 * (baseHeight/Math.Sqrt(1 + (0.00000700 * Math.Pow(baseHeight, 2)))))) * Math.Pow(Math.Log10(hataODISTANCE[i] / 20), 0.8);
                 }
 
-                variableC = (69.55) + (26.16 * (Math.Log10(variableF))) - (13.82 * (Math.Log10(variableHb))) - (variableLb) + (44.9 - 6.55 * Math.Log10(variableHb)) * (Math.Pow(Math.Log10(hataODISTANCE[i]),variableAhm));
+                pathLoss = (69.55) + (26.16 * (Math.Log10(frequency))) - (13.82 * (Math.Log10(baseHeight))) - (mobileCorrectionFactor) + (44.9 - 6.55 * Math.Log10(baseHeight)) * (Math.Pow(Math.Log10(hataODISTANCE[i]),distanceExponent));
 
-                variableC = variableC - 4.78 * Math.Pow(Math.Log10(variableF),2) + 18.33 * Math.Log10(variableF) - 40.97;
+                pathLoss = pathLoss - 4.78 * Math.Pow(Math.Log10(frequency),2) + 18.33 * Math.Log10(frequency) - 40.97;
 
-                if (variableC < 0)
-                    variableC = 0;
+                if (pathLoss < 0)
+                    pathLoss = 0;
 
-                hataOLOSS[i] = variableC;
+                hataOLOSS[i] = pathLoss;
             }
 
             DistanceLossStructure.MasterGraphPointDistance = resultDistance;
-            DistanceLossStructure.MasterGraphPointLoss = resultMaxLoss;
+            DistanceLossStructure.MasterGraphPointLoss = resultLoss;
             DistanceLossStructure.MasterDistanceArray = hataODISTANCE;
             DistanceLossStructure.MasterLossArray = hataOLOSS;
 

@@ -430,9 +430,9 @@ namespace RadioWORKS
             //DistancePowerStructure.ModifiedPower (double)
             //DistancePowerStructure.K (double)
 
-            double modVar = 0;
-            double powVar = 0;
-            double curVar = 0;
+            double proposedDistance = 0;
+            double proposedPower = 0;
+            double currentPower = 0;
             double result = 0;
 
 
@@ -459,7 +459,7 @@ namespace RadioWORKS
                     null, labelDistancePowerResult, false,
                     ref NullBool, ref NullDouble))
             {
-                curVar = (double)Globals.ValidatedTextboxInput;
+                currentPower = (double)Globals.ValidatedTextboxInput;
             }
             else
             {
@@ -472,7 +472,7 @@ namespace RadioWORKS
             }
 
             // Stored only after both current inputs validate.
-            DistancePowerStructure.CurrentPower = curVar;
+            DistancePowerStructure.CurrentPower = currentPower;
 
             if (radioButtonDistancePowerPredictionDistance.Checked)
             {
@@ -480,7 +480,7 @@ namespace RadioWORKS
                     null, labelDistancePowerResult, false,
                     ref NullBool, ref NullDouble))
                 {
-                    modVar = (double)Globals.ValidatedTextboxInput;
+                    proposedDistance = (double)Globals.ValidatedTextboxInput;
                 }
                 else
                 {
@@ -498,7 +498,7 @@ namespace RadioWORKS
                     null, labelDistancePowerResult, false,
                     ref NullBool, ref NullDouble))
                 {
-                    powVar = (double)Globals.ValidatedTextboxInput;
+                    proposedPower = (double)Globals.ValidatedTextboxInput;
                 }
                 else
                 {
@@ -510,18 +510,18 @@ namespace RadioWORKS
                     return;
                 }
 
-                DistancePowerStructure.ModifiedPower = powVar;
+                DistancePowerStructure.ModifiedPower = proposedPower;
             }
 
             // K = 10·d²/P. The 10 cancels in both uses below, so results scale by P/d², an
             // inverse-square law. For example, d = 2 and P = 10 give K = 4 and 10/K = 2.5.
-            DistancePowerStructure.K = 10 / (curVar / (Math.Pow(DistancePowerStructure.CurrentDistance, 2)));
+            DistancePowerStructure.K = 10 / (currentPower / (Math.Pow(DistancePowerStructure.CurrentDistance, 2)));
 
             if (radioButtonDistancePowerPredictionDistance.Checked)
             {
                 // New power = d'² × P/d². With d = 2, P = 10 and d' = 4, this gives 16 × 2.5 = 40.
-                result = Math.Pow(modVar, 2) * (10 / DistancePowerStructure.K);
-                DistancePowerStructure.ModifiedDistance = modVar;
+                result = Math.Pow(proposedDistance, 2) * (10 / DistancePowerStructure.K);
+                DistancePowerStructure.ModifiedDistance = proposedDistance;
                 DistancePowerStructure.ModifiedPower = result;
 
             }
@@ -529,7 +529,7 @@ namespace RadioWORKS
             {
                 // New distance = sqrt(P'/(P/d²)) = d·sqrt(P'/P). With P' = 40, this gives
                 // sqrt(40/2.5) = 4.
-                result = Math.Sqrt((powVar / (10 / DistancePowerStructure.K)));
+                result = Math.Sqrt((proposedPower / (10 / DistancePowerStructure.K)));
                 DistancePowerStructure.ModifiedDistance = result;
             }
 
@@ -732,8 +732,8 @@ namespace RadioWORKS
 
             if (CalculateOperationSuccess)
             {
-                Form fd = new FormDistancePowerGraph();
-                fd.ShowDialog(ActiveForm);
+                Form distancePowerGraph = new FormDistancePowerGraph();
+                distancePowerGraph.ShowDialog(ActiveForm);
             }
         }
 
@@ -743,8 +743,8 @@ namespace RadioWORKS
 
         private void labelCOSTWISummary_Click(object sender, EventArgs e)
         {
-            Form fd = new FormCOSTWIDetails();
-            fd.ShowDialog(ActiveForm);
+            Form costwiDetails = new FormCOSTWIDetails();
+            costwiDetails.ShowDialog(ActiveForm);
         }
 
 

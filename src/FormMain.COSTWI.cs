@@ -453,8 +453,8 @@ namespace RadioWORKS {
 		}
 		//Below method highlights the COST-WI building and street parameter controls in yellow,
 		//or restores their default colors
-		private void setCOSTWIModeLabelColor(bool Status) {
-			if(Status) {
+		private void setCOSTWIModeLabelColor(bool highlight) {
+			if(highlight) {
 				this.textBoxCOSTWITransmitterHeight.BackColor = System.Drawing.Color.FromArgb(255,255,192);//yellow
 				this.textBoxCOSTWIReceiverHeight.BackColor = System.Drawing.Color.FromArgb(255,255,192);//yellow
 				this.textBoxCOSTWIMeanBldgHeight.BackColor = System.Drawing.Color.FromArgb(255,255,192);//yellow

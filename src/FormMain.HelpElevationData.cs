@@ -366,10 +366,8 @@ namespace RadioWORKS
 			decimal Local_Longitude = 0;
 			decimal Local_Latitude = 0;
 			LatLonDECResponse LatLonResponse = new LatLonDECResponse();
-			DelegateLabelTextUpdate LabelTextUpdate = DelegateInstance_LabelTextUpdate;
-			this.BeginInvoke(LabelTextUpdate, label3DCoverageMapElevationDataResult, "");
-			DelegateLabelTextUpdate StatusMessageUpdate = DelegateInstance_LabelTextUpdate;
-			this.BeginInvoke(StatusMessageUpdate, label3DCoverageMapElevationDataStatus, "Validating Input...");
+			this.BeginInvoke(DelegateInstance_LabelTextUpdate, label3DCoverageMapElevationDataResult, "");
+			this.BeginInvoke(DelegateInstance_LabelTextUpdate, label3DCoverageMapElevationDataStatus, "Validating Input...");
 
 			//Convert LatLon DMS Values to DEC If Needed
 			if (radioButton3DCoverageMapElevationDataDMS.Checked) {
@@ -462,40 +460,34 @@ namespace RadioWORKS
 				}
 			}
 
-			DelegateLabelTextUpdate StatusMessageUpdate2 = DelegateInstance_LabelTextUpdate;
-			this.BeginInvoke(StatusMessageUpdate2, label3DCoverageMapElevationDataStatus, "Checking Local Cache For Data...");
+			this.BeginInvoke(DelegateInstance_LabelTextUpdate, label3DCoverageMapElevationDataStatus, "Checking Local Cache For Data...");
 			// A null result means the cache has no entry for this point, and only then is the
 			// remote service called.
 			GetPointElevationResponseObject SingleElevPointResponse = GetCachedData_Point(Local_Latitude, Local_Longitude);
 
 			if (SingleElevPointResponse == null) {
-				DelegateLabelTextUpdate StatusMessageUpdate3 = DelegateInstance_LabelTextUpdate;
-				this.BeginInvoke(StatusMessageUpdate3, label3DCoverageMapElevationDataStatus, "Preparing GeoData Service Call...");
+				this.BeginInvoke(DelegateInstance_LabelTextUpdate, label3DCoverageMapElevationDataStatus, "Preparing GeoData Service Call...");
 
 				SingleElevPointResponse = new GetPointElevationResponseObject();
 				try {
 					// The ServiceMaster call blocks this worker thread rather than the UI, which
 					// is why the status text can keep updating during the request.
 					ServiceMaster ElevDataService = new ServiceMaster();
-					DelegateLabelTextUpdate StatusMessageUpdate4 = DelegateInstance_LabelTextUpdate;
-					this.BeginInvoke(StatusMessageUpdate4, label3DCoverageMapElevationDataStatus, "Receiving Data From GeoData Service...");
+					this.BeginInvoke(DelegateInstance_LabelTextUpdate, label3DCoverageMapElevationDataStatus, "Receiving Data From GeoData Service...");
 					// The service takes longitude first and latitude second, the reverse of the
 					// cache lookup above. Swapping them queries a different point.
 					SingleElevPointResponse = ElevDataService.GetPointElevation((double)Local_Longitude, (double)Local_Latitude);
 				} catch (System.Net.WebException exception) {
-					DelegateLabelTextUpdate StatusMessageUpdate5 = DelegateInstance_LabelTextUpdate;
-					this.BeginInvoke(StatusMessageUpdate5, label3DCoverageMapElevationDataStatus, "A GeoData Service Communications Error Occurred...");
+					this.BeginInvoke(DelegateInstance_LabelTextUpdate, label3DCoverageMapElevationDataStatus, "A GeoData Service Communications Error Occurred...");
 					// MessageBox.Show is called directly from the worker thread and blocks it
 					// until the user closes the box, so the "Ready" reset below waits for that.
 					MessageBox.Show(Form.ActiveForm, "Communication with the GeoData Service is not possible at this time.\n\nPlease try again later.", "RadioWORKS", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 					// Reset Processing Indicator
-					DelegateLabelTextUpdate StatusMessageUpdate6 = DelegateInstance_LabelTextUpdate;
-					this.BeginInvoke(StatusMessageUpdate6, label3DCoverageMapElevationDataStatus, "Ready");
+					this.BeginInvoke(DelegateInstance_LabelTextUpdate, label3DCoverageMapElevationDataStatus, "Ready");
 
 					// Reset Result Label
-					DelegateLabelTextUpdate LabelTextUpdate9 = DelegateInstance_LabelTextUpdate;
-					this.BeginInvoke(LabelTextUpdate9, label3DCoverageMapElevationDataResult, "");
+					this.BeginInvoke(DelegateInstance_LabelTextUpdate, label3DCoverageMapElevationDataResult, "");
 					// The flag is cleared straight from the worker thread while the label resets
 					// queued above may not have run yet. A new click can therefore start before
 					// the UI shows "Ready".
@@ -506,23 +498,19 @@ namespace RadioWORKS
 				// An ERROR status is tested before caching so that a failed response is never
 				// written to the local cache.
 				if (SingleElevPointResponse.ResponseStatus == "ERROR") {
-					DelegateLabelTextUpdate StatusMessageUpdate5 = DelegateInstance_LabelTextUpdate;
-					this.BeginInvoke(StatusMessageUpdate5, label3DCoverageMapElevationDataStatus, "The GeoData Service Returned An Error Message...");
+					this.BeginInvoke(DelegateInstance_LabelTextUpdate, label3DCoverageMapElevationDataStatus, "The GeoData Service Returned An Error Message...");
 					MessageBox.Show(Form.ActiveForm, "The GeoData Service returned the following error:\n\n" + SingleElevPointResponse.ErrorMessage, "RadioWORKS", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
 					// Reset Processing Indicator
-					DelegateLabelTextUpdate StatusMessageUpdate6 = DelegateInstance_LabelTextUpdate;
-					this.BeginInvoke(StatusMessageUpdate6, label3DCoverageMapElevationDataStatus, "Ready");
+					this.BeginInvoke(DelegateInstance_LabelTextUpdate, label3DCoverageMapElevationDataStatus, "Ready");
 
 					// Reset Result Label
-					DelegateLabelTextUpdate LabelTextUpdate9 = DelegateInstance_LabelTextUpdate;
-					this.BeginInvoke(LabelTextUpdate9, label3DCoverageMapElevationDataResult, "");
+					this.BeginInvoke(DelegateInstance_LabelTextUpdate, label3DCoverageMapElevationDataResult, "");
 					_3DCoverageMapElevationDataOperationInProgress = false;
 
 					return;
 				}
-				DelegateLabelTextUpdate StatusMessageUpdate7 = DelegateInstance_LabelTextUpdate;
-				this.BeginInvoke(StatusMessageUpdate7, label3DCoverageMapElevationDataStatus, "Saving Data To Local Cache...");
+				this.BeginInvoke(DelegateInstance_LabelTextUpdate, label3DCoverageMapElevationDataStatus, "Saving Data To Local Cache...");
 				// Only successful service replies reach this point. Data served from the cache is
 				// not written back.
 				WriteCachedData_Point(SingleElevPointResponse);
@@ -533,20 +521,16 @@ namespace RadioWORKS
 			// "Metric", the result label stays empty.
 			if (Globals.UnitsOfMeasurement == "US") {
 				// Output Result
-				DelegateLabelTextUpdate LabelTextUpdate4 = DelegateInstance_LabelTextUpdate;
-				this.BeginInvoke(LabelTextUpdate4, label3DCoverageMapElevationDataResult, string.Format("{0:N2}", SingleElevPointResponse.Elevation * 3.28083990d) + " ft");
+				this.BeginInvoke(DelegateInstance_LabelTextUpdate, label3DCoverageMapElevationDataResult, string.Format("{0:N2}", SingleElevPointResponse.Elevation * 3.28083990d) + " ft");
 			} else if (Globals.UnitsOfMeasurement == "Metric") {
 				// Output Result
-				DelegateLabelTextUpdate LabelTextUpdate4 = DelegateInstance_LabelTextUpdate;
-				this.BeginInvoke(LabelTextUpdate4, label3DCoverageMapElevationDataResult, string.Format("{0:N2}", SingleElevPointResponse.Elevation) + " m");
+				this.BeginInvoke(DelegateInstance_LabelTextUpdate, label3DCoverageMapElevationDataResult, string.Format("{0:N2}", SingleElevPointResponse.Elevation) + " m");
 			}
 
-			DelegateLabelTextUpdate StatusMessageUpdate8 = DelegateInstance_LabelTextUpdate;
-			this.BeginInvoke(StatusMessageUpdate8, label3DCoverageMapElevationDataStatus, "Ready");
+			this.BeginInvoke(DelegateInstance_LabelTextUpdate, label3DCoverageMapElevationDataStatus, "Ready");
 
-			DelegateButtonFocus FocusButton3DCoverageMapElevationData = DelegateInstance_ButtonFocus;
 			// Focus goes to the 3D coverage map button even after an elevation lookup.
-			this.BeginInvoke(FocusButton3DCoverageMapElevationData, button3DCoverageMap);
+			this.BeginInvoke(DelegateInstance_ButtonFocus, button3DCoverageMap);
 			// This is the normal end of the operation and re-enables both buttons that check the
 			// flag.
 			_3DCoverageMapElevationDataOperationInProgress = false;

@@ -331,8 +331,8 @@ namespace RadioWORKS
 				label3DCoverageMapElevationDataStatus.Text = "Preparing...";
 				// The work runs off the UI thread, and that thread is responsible for clearing the
 				// flag when it finishes.
-				Thread DoIt = new Thread(_3DCoverageMap);
-				DoIt.Start();
+				Thread CoverageMapThread = new Thread(_3DCoverageMap);
+				CoverageMapThread.Start();
 			} else {
 				MessageBox.Show(Form.ActiveForm, "A 3D Coverage Map window is currently being drawn!\n\nYou must wait until that window finishes drawing before launching another 3D Coverage Map window.", "RadioWORKS", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
@@ -347,8 +347,8 @@ namespace RadioWORKS
 				_3DCoverageMapElevationDataOperationInProgress = true;
 
 				label3DCoverageMapElevationDataStatus.Text = "Preparing...";
-				Thread DoIt = new Thread(ElevationData);
-				DoIt.Start();
+				Thread ElevationDataThread = new Thread(ElevationData);
+				ElevationDataThread.Start();
 			} else {
 				MessageBox.Show(Form.ActiveForm, "Another operation is already in progress!\n\nPlease wait until the current operation finishes.", "RadioWORKS", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}

@@ -356,9 +356,9 @@ namespace RadioWORKS
 
                 // The graph work runs on its own thread so the form stays responsive while the job
                 // runs.
-                Thread loslthread = new Thread(LineofSightGraph);
+                Thread graphThread = new Thread(LineofSightGraph);
 
-                loslthread.Start();
+                graphThread.Start();
             }
             else
             {
@@ -558,9 +558,9 @@ namespace RadioWORKS
 
                 this.labelLineofSightGraphStatus.Text = "Preparing...";
 
-                Thread loslthread = new Thread(LineofSightGraphSavePointConfiguration);
+                Thread saveThread = new Thread(LineofSightGraphSavePointConfiguration);
 
-                loslthread.Start();
+                saveThread.Start();
             }
             else
             {
@@ -576,9 +576,9 @@ namespace RadioWORKS
 
                 this.labelLineofSightGraphStatus.Text = "Preparing...";
 
-                Thread loslthread = new Thread(LineofSightGraphDeletePointConfiguration);
+                Thread deleteThread = new Thread(LineofSightGraphDeletePointConfiguration);
 
-                loslthread.Start();
+                deleteThread.Start();
             }
             else
             {

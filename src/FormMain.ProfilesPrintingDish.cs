@@ -46,10 +46,9 @@ namespace RadioWORKS
             double LineofSightPoint2LonSeconds = 0;
 
             // invalidate prior error messages...
-            DelegateLabelTextUpdate MethodInvoker_LabelTextUpdate = new DelegateLabelTextUpdate(DelegateInstance_LabelTextUpdate);
             // Status and combo box updates are queued with BeginInvoke, so they run after the
             // current handler returns, not at this point.
-            this.BeginInvoke(MethodInvoker_LabelTextUpdate, new object[] { labelLineofSightGraphStatus, "Validating Input..." });
+            this.BeginInvoke(DelegateInstance_LabelTextUpdate, new object[] { labelLineofSightGraphStatus, "Validating Input..." });
 
             if (ValidateTextbox(textBoxLineofSightGraphFrequency, labelLineofSightGraphStatus, null, true, ref MainFormStructure.LineofSightGraphOperationInProgress, ref NullDouble) == true)
             {
@@ -283,19 +282,16 @@ namespace RadioWORKS
             {
                 MessageBox.Show(Form.ActiveForm, "You must enter a name in the \"Saved Line of Sight Profiles\" drop-down list before saving your profile!\n\nPlease double-check your input.", "RadioWORKS", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                DelegateComboBoxOperations MethodInvoker_ComboBoxOperations = new DelegateComboBoxOperations(DelegateInstance_ComboBoxOperations);
-                this.BeginInvoke(MethodInvoker_ComboBoxOperations, new object[] { comboBoxLineofSightGraphSavedPoints, true, true, false, String.Empty });
+                this.BeginInvoke(DelegateInstance_ComboBoxOperations, new object[] { comboBoxLineofSightGraphSavedPoints, true, true, false, String.Empty });
 
-                DelegateLabelTextUpdate MethodInvoker_LabelTextUpdate2 = new DelegateLabelTextUpdate(DelegateInstance_LabelTextUpdate);
-                this.BeginInvoke(MethodInvoker_LabelTextUpdate2, new object[] { labelLineofSightGraphStatus, "Ready" });
+                this.BeginInvoke(DelegateInstance_LabelTextUpdate, new object[] { labelLineofSightGraphStatus, "Ready" });
 
                 // From here on, each return clears the in-progress flag itself.
                 MainFormStructure.LineofSightGraphOperationInProgress = false;
                 return;
             }
 
-            DelegateLabelTextUpdate MethodInvoker_LabelTextUpdate3 = new DelegateLabelTextUpdate(DelegateInstance_LabelTextUpdate);
-            this.BeginInvoke(MethodInvoker_LabelTextUpdate3, new object[] { labelLineofSightGraphStatus, "Saving Line of Sight Profile..." });
+            this.BeginInvoke(DelegateInstance_LabelTextUpdate, new object[] { labelLineofSightGraphStatus, "Saving Line of Sight Profile..." });
 
             // store site...
             comboBoxLineofSightGraphSavedPoints.Text = comboBoxLineofSightGraphSavedPoints.Text.Replace("::", "");
@@ -352,11 +348,9 @@ namespace RadioWORKS
                 }
                 else
                 {
-                    DelegateComboBoxOperations MethodInvoker_ComboBoxOperations = new DelegateComboBoxOperations(DelegateInstance_ComboBoxOperations);
-                    this.BeginInvoke(MethodInvoker_ComboBoxOperations, new object[] { comboBoxLineofSightGraphSavedPoints, true, true, false, String.Empty });
+                    this.BeginInvoke(DelegateInstance_ComboBoxOperations, new object[] { comboBoxLineofSightGraphSavedPoints, true, true, false, String.Empty });
 
-                    DelegateLabelTextUpdate MethodInvoker_LabelTextUpdate2 = new DelegateLabelTextUpdate(DelegateInstance_LabelTextUpdate);
-                    this.BeginInvoke(MethodInvoker_LabelTextUpdate2, new object[] { labelLineofSightGraphStatus, "Ready" });
+                    this.BeginInvoke(DelegateInstance_LabelTextUpdate, new object[] { labelLineofSightGraphStatus, "Ready" });
 
                     MainFormStructure.LineofSightGraphOperationInProgress = false;
                     return;
@@ -396,8 +390,7 @@ namespace RadioWORKS
             // Marks the saved name as the currently loaded profile.
             CurrentLineofSightGraphSavedPointConfiguration = comboBoxLineofSightGraphSavedPoints.Text;
 
-            DelegateLabelTextUpdate MethodInvoker_LabelTextUpdate4 = new DelegateLabelTextUpdate(DelegateInstance_LabelTextUpdate);
-            this.BeginInvoke(MethodInvoker_LabelTextUpdate4, new object[] { labelLineofSightGraphStatus, "Ready" });
+            this.BeginInvoke(DelegateInstance_LabelTextUpdate, new object[] { labelLineofSightGraphStatus, "Ready" });
 
             MainFormStructure.LineofSightGraphOperationInProgress = false;
         }
@@ -411,26 +404,22 @@ namespace RadioWORKS
         private void LineofSightGraphDeletePointConfiguration()
         {
             // invalidate prior error messages...
-            DelegateLabelTextUpdate MethodInvoker_LabelTextUpdate = new DelegateLabelTextUpdate(DelegateInstance_LabelTextUpdate);
-            this.BeginInvoke(MethodInvoker_LabelTextUpdate, new object[] { labelLineofSightGraphStatus, "Validating Input..." });
+            this.BeginInvoke(DelegateInstance_LabelTextUpdate, new object[] { labelLineofSightGraphStatus, "Validating Input..." });
 
             // validate...
             if (comboBoxLineofSightGraphSavedPoints.Text == null || comboBoxLineofSightGraphSavedPoints.Text == String.Empty)
             {
                 MessageBox.Show(Form.ActiveForm, "You must select an item in the \"Saved Line of Sight Profiles\" drop-down list before deleting!\n\nPlease double-check your input.", "RadioWORKS", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                DelegateComboBoxOperations MethodInvoker_ComboBoxOperations = new DelegateComboBoxOperations(DelegateInstance_ComboBoxOperations);
-                this.BeginInvoke(MethodInvoker_ComboBoxOperations, new object[] { comboBoxLineofSightGraphSavedPoints, true, true, false, String.Empty });
+                this.BeginInvoke(DelegateInstance_ComboBoxOperations, new object[] { comboBoxLineofSightGraphSavedPoints, true, true, false, String.Empty });
 
-                DelegateLabelTextUpdate MethodInvoker_LabelTextUpdate2 = new DelegateLabelTextUpdate(DelegateInstance_LabelTextUpdate);
-                this.BeginInvoke(MethodInvoker_LabelTextUpdate2, new object[] { labelLineofSightGraphStatus, "Ready" });
+                this.BeginInvoke(DelegateInstance_LabelTextUpdate, new object[] { labelLineofSightGraphStatus, "Ready" });
 
                 MainFormStructure.LineofSightGraphOperationInProgress = false;
                 return;
             }
 
-            DelegateLabelTextUpdate MethodInvoker_LabelTextUpdate3 = new DelegateLabelTextUpdate(DelegateInstance_LabelTextUpdate);
-            this.BeginInvoke(MethodInvoker_LabelTextUpdate3, new object[] { labelLineofSightGraphStatus, "Deleting Line of Sight Profile..." });
+            this.BeginInvoke(DelegateInstance_LabelTextUpdate, new object[] { labelLineofSightGraphStatus, "Deleting Line of Sight Profile..." });
 
             DialogResult DialogResultStructure = MessageBox.Show(Form.ActiveForm, "Are you sure you want to permanently delete saved line of sight profile \"" + comboBoxLineofSightGraphSavedPoints.Text + "\"?", "RadioWORKS", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 
@@ -449,11 +438,9 @@ namespace RadioWORKS
             }
             else
             {
-                DelegateComboBoxOperations MethodInvoker_ComboBoxOperations = new DelegateComboBoxOperations(DelegateInstance_ComboBoxOperations);
-                this.BeginInvoke(MethodInvoker_ComboBoxOperations, new object[] { comboBoxLineofSightGraphSavedPoints, true, true, false, String.Empty });
+                this.BeginInvoke(DelegateInstance_ComboBoxOperations, new object[] { comboBoxLineofSightGraphSavedPoints, true, true, false, String.Empty });
 
-                DelegateLabelTextUpdate MethodInvoker_LabelTextUpdate2 = new DelegateLabelTextUpdate(DelegateInstance_LabelTextUpdate);
-                this.BeginInvoke(MethodInvoker_LabelTextUpdate2, new object[] { labelLineofSightGraphStatus, "Ready" });
+                this.BeginInvoke(DelegateInstance_LabelTextUpdate, new object[] { labelLineofSightGraphStatus, "Ready" });
 
                 MainFormStructure.LineofSightGraphOperationInProgress = false;
                 return;
@@ -463,10 +450,9 @@ namespace RadioWORKS
             comboBoxLineofSightGraphSavedPoints.Items.Remove(comboBoxLineofSightGraphSavedPoints.Text);
 
             // empty text box...
-            DelegateComboBoxOperations MethodInvoker_ComboBoxOperations2 = new DelegateComboBoxOperations(DelegateInstance_ComboBoxOperations);
             // The clear is queued, so the Items.Remove call above still reads the profile name
             // from the text before it is emptied.
-            this.BeginInvoke(MethodInvoker_ComboBoxOperations2, new object[] { comboBoxLineofSightGraphSavedPoints, false, false, true, String.Empty });
+            this.BeginInvoke(DelegateInstance_ComboBoxOperations, new object[] { comboBoxLineofSightGraphSavedPoints, false, false, true, String.Empty });
 
             // commit to harddrive...
             WriteGeographicDataLineofSightProfilesToConfigFile();
@@ -474,8 +460,7 @@ namespace RadioWORKS
             // The deleted profile can no longer be the current one.
             CurrentLineofSightGraphSavedPointConfiguration_Invalidate(new object(), new EventArgs());
 
-            DelegateLabelTextUpdate MethodInvoker_LabelTextUpdate4 = new DelegateLabelTextUpdate(DelegateInstance_LabelTextUpdate);
-            this.BeginInvoke(MethodInvoker_LabelTextUpdate4, new object[] { labelLineofSightGraphStatus, "Ready" });
+            this.BeginInvoke(DelegateInstance_LabelTextUpdate, new object[] { labelLineofSightGraphStatus, "Ready" });
 
             MainFormStructure.LineofSightGraphOperationInProgress = false;
         }
@@ -666,14 +651,11 @@ namespace RadioWORKS
             }
 
             textBoxLineofSightGraphFrequency.Text = Frequency.ToString();
-            DelegateComboBoxOperations MethodInvoker_ComboBoxOperations = new DelegateComboBoxOperations(DelegateInstance_ComboBoxOperations);
             // These combo box clears are queued, so they run after the graph click handler called
             // below has returned.
-            this.BeginInvoke(MethodInvoker_ComboBoxOperations, new object[] { comboBoxLineofSightGraphSavedPoints, false, false, true, String.Empty });
-            DelegateComboBoxOperations MethodInvoker_ComboBoxOperations2 = new DelegateComboBoxOperations(DelegateInstance_ComboBoxOperations);
-            this.BeginInvoke(MethodInvoker_ComboBoxOperations2, new object[] { comboBoxLineofSightGraphSavedPoints1, false, false, true, String.Empty });
-            DelegateComboBoxOperations MethodInvoker_ComboBoxOperations3 = new DelegateComboBoxOperations(DelegateInstance_ComboBoxOperations);
-            this.BeginInvoke(MethodInvoker_ComboBoxOperations3, new object[] { comboBoxLineofSightGraphSavedPoints2, false, false, true, String.Empty });
+            this.BeginInvoke(DelegateInstance_ComboBoxOperations, new object[] { comboBoxLineofSightGraphSavedPoints, false, false, true, String.Empty });
+            this.BeginInvoke(DelegateInstance_ComboBoxOperations, new object[] { comboBoxLineofSightGraphSavedPoints1, false, false, true, String.Empty });
+            this.BeginInvoke(DelegateInstance_ComboBoxOperations, new object[] { comboBoxLineofSightGraphSavedPoints2, false, false, true, String.Empty });
 
             CurrentLineofSightGraphSavedPointConfiguration_Invalidate(new object(), new EventArgs());
             // Runs the graph synchronously with the values just written into the boxes.

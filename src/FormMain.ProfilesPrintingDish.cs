@@ -508,20 +508,20 @@ namespace RadioWORKS
         /// </summary>
         private void labelPrint_Click(object sender, EventArgs e)
         {
-            PrintDialog PD2 = new PrintDialog();
+            PrintDialog PrintSettingsDialog = new PrintDialog();
 
             if (tabControlMain.SelectedTab == tabMainInstructions)
             {
                 // Page ranges, selection and print-to-file are turned off because the document is
                 // handed to another program as a whole.
-                PD2.AllowCurrentPage = false;
-                PD2.AllowPrintToFile = false;
-                PD2.AllowSelection = false;
-                PD2.AllowSomePages = false;
+                PrintSettingsDialog.AllowCurrentPage = false;
+                PrintSettingsDialog.AllowPrintToFile = false;
+                PrintSettingsDialog.AllowSelection = false;
+                PrintSettingsDialog.AllowSomePages = false;
 
-                DialogResult DialogResultStructure2 = PD2.ShowDialog(Form.ActiveForm);
+                DialogResult InstructionsPrintResult = PrintSettingsDialog.ShowDialog(Form.ActiveForm);
 
-                if (DialogResultStructure2 == DialogResult.OK)
+                if (InstructionsPrintResult == DialogResult.OK)
                 {
                     // get path to WORDPAD.EXE...
                     try
@@ -558,7 +558,7 @@ namespace RadioWORKS
                         // "/pt file printer" prints the file to the named printer. Quotes are
                         // removed from the printer name so it cannot end the quoted argument
                         // early. Instructions.rtf is named by its full path in the program's folder.
-                        string WordPadArguments = "/pt \"" + System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Instructions.rtf") + "\" \"" + PD2.PrinterSettings.PrinterName.Replace("\"", string.Empty) + "\"";
+                        string WordPadArguments = "/pt \"" + System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Instructions.rtf") + "\" \"" + PrintSettingsDialog.PrinterSettings.PrinterName.Replace("\"", string.Empty) + "\"";
 
                         System.Diagnostics.Process PrintProcess = new System.Diagnostics.Process();
                         PrintProcess.StartInfo.FileName = WordPadPath;
@@ -566,7 +566,7 @@ namespace RadioWORKS
 
                         // One print process is started per requested copy, since the command line
                         // carries no copy count.
-                        for (int i = 0; i < PD2.PrinterSettings.Copies; i++)
+                        for (int i = 0; i < PrintSettingsDialog.PrinterSettings.Copies; i++)
                         {
                             PrintProcess.Start();
                         }
@@ -580,7 +580,7 @@ namespace RadioWORKS
                 return;
             }
 
-            DialogResult DialogResultStructure = PD2.ShowDialog(Form.ActiveForm);
+            DialogResult DialogResultStructure = PrintSettingsDialog.ShowDialog(Form.ActiveForm);
 
             // Cancelling the dialog prints nothing.
             if (DialogResultStructure == DialogResult.OK)
@@ -589,20 +589,20 @@ namespace RadioWORKS
                 Thread.Sleep(1000);
                 // The one-second pause above lets the area under the closed print dialog repaint
                 // before the screen is copied.
-                Graphics g = this.CreateGraphics();
-                System.Drawing.Size s = this.Size;
+                Graphics FormGraphics = this.CreateGraphics();
+                System.Drawing.Size FormSize = this.Size;
                 if (ImageInMemory != null) ImageInMemory.Dispose();
-                ImageInMemory = new Bitmap(s.Width, s.Height, g);
-                Graphics g2 = Graphics.FromImage(ImageInMemory);
+                ImageInMemory = new Bitmap(FormSize.Width, FormSize.Height, FormGraphics);
+                Graphics MemoryGraphics = Graphics.FromImage(ImageInMemory);
                 // This copies whatever is on screen in the form's rectangle, including any window
                 // overlapping it. The size includes the form's border and title bar.
-                g2.CopyFromScreen(this.Location.X, this.Location.Y, 0, 0, s);
+                MemoryGraphics.CopyFromScreen(this.Location.X, this.Location.Y, 0, 0, FormSize);
                 // Only the printer settings from the dialog are carried over to PD. The page
                 // content is the captured bitmap drawn by PD_PrintPage.
-                PD.PrinterSettings = PD2.PrinterSettings;
+                PD.PrinterSettings = PrintSettingsDialog.PrinterSettings;
                 PD.Print();
-                g2.Dispose();
-                g.Dispose();
+                MemoryGraphics.Dispose();
+                FormGraphics.Dispose();
             }
         }
         #endregion

@@ -43,17 +43,17 @@ namespace RadioWORKS
 
             // Dividing by 1000000 undoes the scaling, so degrees is the whole part of the rounded
             // value.
-            LatLonDMSResponse.LatDegrees = (double)Math.Floor((decimal)Latitude / 1000000);
+            LatLonDMSResponse.LatDegrees = (double)Math.Floor(Latitude / 1000000);
             // Minutes are the fractional degree times 60, floored to a whole number.
-            LatLonDMSResponse.LatMinutes = (double)Math.Floor(((decimal)Latitude / 1000000 - Math.Floor((decimal)Latitude / 1000000)) * 60);
+            LatLonDMSResponse.LatMinutes = (double)Math.Floor((Latitude / 1000000 - Math.Floor(Latitude / 1000000)) * 60);
             // Seconds keep five decimal places, truncated rather than rounded: the leftover
             // fraction of a minute is floored at 1/100000 before being scaled by 60.
-            LatLonDMSResponse.LatSeconds = (double)((Math.Floor((((decimal)Latitude / 1000000 - Math.Floor((decimal)Latitude / 1000000)) * 60 - Math.Floor(((decimal)Latitude / 1000000 - Math.Floor((decimal)Latitude / 1000000)) * 60)) * 100000) * 60) / 100000);
+            LatLonDMSResponse.LatSeconds = (double)((Math.Floor(((Latitude / 1000000 - Math.Floor(Latitude / 1000000)) * 60 - Math.Floor((Latitude / 1000000 - Math.Floor(Latitude / 1000000)) * 60)) * 100000) * 60) / 100000);
 
             // The longitude parts use the same steps as the latitude parts above.
-            LatLonDMSResponse.LonDegrees = (double)Math.Floor((decimal)Longitude / 1000000);
-            LatLonDMSResponse.LonMinutes = (double)Math.Floor(((decimal)Longitude / 1000000 - Math.Floor((decimal)Longitude / 1000000)) * 60);
-            LatLonDMSResponse.LonSeconds = (double)((Math.Floor((((decimal)Longitude / 1000000 - Math.Floor((decimal)Longitude / 1000000)) * 60 - Math.Floor(((decimal)Longitude / 1000000 - Math.Floor((decimal)Longitude / 1000000)) * 60)) * 100000) * 60) / 100000);
+            LatLonDMSResponse.LonDegrees = (double)Math.Floor(Longitude / 1000000);
+            LatLonDMSResponse.LonMinutes = (double)Math.Floor((Longitude / 1000000 - Math.Floor(Longitude / 1000000)) * 60);
+            LatLonDMSResponse.LonSeconds = (double)((Math.Floor(((Longitude / 1000000 - Math.Floor(Longitude / 1000000)) * 60 - Math.Floor((Longitude / 1000000 - Math.Floor(Longitude / 1000000)) * 60)) * 100000) * 60) / 100000);
 
             return LatLonDMSResponse;
         }

@@ -290,9 +290,9 @@ namespace RadioWORKS
 		private void labelConfig_Click(object sender, System.EventArgs e)
 		{
 			// The configuration dialog is modal and owned by whichever form is active at the time.
-			Form frm = new FormConfig();
-			frm.ShowDialog(Form.ActiveForm);
-			frm.Dispose();
+			Form ConfigForm = new FormConfig();
+			ConfigForm.ShowDialog(Form.ActiveForm);
+			ConfigForm.Dispose();
 		}
 
 		private void RegisterTextBoxEnterHandlers()
@@ -396,21 +396,21 @@ namespace RadioWORKS
 				// properties say.
 				IntPtr[] ChildControlHandles_textBoxSetFrequencyPoint2Height = (IntPtr[])ChildControlStruct.ChildControlHandles_textBoxSetFrequencyPoint2Height.ToArray(typeof(System.IntPtr));
 				for (int k = 0; k < ChildControlHandles_textBoxSetFrequencyPoint2Height.Length; k++) {
-					IntPtr temp = (IntPtr)ChildControlHandles_textBoxSetFrequencyPoint2Height[k];
+					IntPtr HeightTextBoxHandle = ChildControlHandles_textBoxSetFrequencyPoint2Height[k];
 					// Control.FromHandle resolves the handle back to the managed control, and the
 					// cast assumes every stored handle belongs to a CustomTextBox.
-					CustomTextBox x = (CustomTextBox)CustomTextBox.FromHandle(temp);
+					CustomTextBox HeightTextBox = (CustomTextBox)CustomTextBox.FromHandle(HeightTextBoxHandle);
 					try {
-						dblValue = Convert.ToDouble(x.Text);
+						dblValue = Convert.ToDouble(HeightTextBox.Text);
 					}
 					catch (Exception) {
 						continue;
 					}
 					if (Globals.UnitsOfMeasurement == "US") {
-						x.Text = Convert.ToString(dblValue * 3.2808399);
+						HeightTextBox.Text = Convert.ToString(dblValue * 3.2808399);
 					}
 					else if (Globals.UnitsOfMeasurement == "Metric") {
-						x.Text = Convert.ToString(dblValue * 0.304800);
+						HeightTextBox.Text = Convert.ToString(dblValue * 0.304800);
 					}
 				}
 			}

@@ -421,12 +421,12 @@ namespace RadioWORKS
 				IntPtr[] ChildWindowHandles = (IntPtr[])ChildWindowStruct.ChildWindowHandles.ToArray(typeof(IntPtr));
 				for(int i = 0; i < ChildWindowHandles.Length; ++i)
 				{
-					IntPtr ctrlPtr = ChildWindowHandles[i];
+					IntPtr ChildWindowHandle = ChildWindowHandles[i];
 					// Control.FromHandle returns null for a handle that no longer belongs to a
 					// live control, so a window destroyed without leaving the list would make the
 					// Close call below throw.
-					Form theForm = (Form)Control.FromHandle(ctrlPtr);
-					theForm.Close();
+					Form ChildForm = (Form)Control.FromHandle(ChildWindowHandle);
+					ChildForm.Close();
 				}
 			}
 		}

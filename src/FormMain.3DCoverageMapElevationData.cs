@@ -315,14 +315,14 @@ namespace RadioWORKS
 				// Splitting on "##" yields [name, latitude, longitude, elevation].
 				if (GeographicDataSavedPoints[i].ToString().StartsWith(comboBox3DCoverageMapElevationDataSavedPoints.SelectedItem.ToString() + "##", StringComparison.Ordinal))
 				{
-					string[] _separator = new string[] { "##" };
-					string[] _data = GeographicDataSavedPoints[i].ToString().Split(_separator, StringSplitOptions.None);
+					string[] FieldSeparator = new string[] { "##" };
+					string[] SavedPointFields = GeographicDataSavedPoints[i].ToString().Split(FieldSeparator, StringSplitOptions.None);
 					// Convert.ToDecimal uses the current culture, as string.Format did when the
 					// record was written. The 18-digit values therefore parse back to the same
 					// decimals under that culture.
-					Decimal ActiveLatitude = Convert.ToDecimal(_data[1]);
-					Decimal ActiveLongitude = Convert.ToDecimal(_data[2]);
-					Double ActiveTransmitterElevation = Convert.ToDouble(_data[3]);
+					Decimal ActiveLatitude = Convert.ToDecimal(SavedPointFields[1]);
+					Decimal ActiveLongitude = Convert.ToDecimal(SavedPointFields[2]);
+					Double ActiveTransmitterElevation = Convert.ToDouble(SavedPointFields[3]);
 					if (radioButton3DCoverageMapElevationDataDMS.Checked == true)
 					{
 						LatLonDMSResponse ActiveResponse = GetLatLonDMS(ActiveLatitude, ActiveLongitude);
@@ -388,9 +388,9 @@ namespace RadioWORKS
 			string ConfigFileOutputString = string.Empty;
 			// Records are joined with "::" and the trailing separator is then trimmed. For
 			// example, ["A##1##2##3", "B##4##5##6"] is written as "A##1##2##3::B##4##5##6".
-			foreach (string _data in GeographicDataSavedPoints)
+			foreach (string SavedPoint in GeographicDataSavedPoints)
 			{
-				ConfigFileOutputString += _data;
+				ConfigFileOutputString += SavedPoint;
 				ConfigFileOutputString += "::";
 			}
 			// An empty list writes an empty string. Trimming here would otherwise remove two

@@ -582,17 +582,17 @@ namespace RadioWORKS
             Gl.glDepthFunc(Gl.GL_LEQUAL); // * Point will be drawn if its corresponding pixel is closer to viewport than any previous point pass through this function
         }
         // Function to return a grid within a grid
-        private void GetGridInGrid(int GridSize, ref int[] DestinationArray)
+        private void GetGridInGrid(int DestinationGridSize, ref int[] DestinationArray)
         {
-            // This reads the field GridSize and ActiveDataGrid, not the parameter of the same
-            // name. It must therefore run while the full 1185 grid is active, and the constructor
+            // The source is always the field GridSize and ActiveDataGrid, whatever size is passed
+            // in. It must therefore run while the full 1185 grid is active, and the constructor
             // sets both before calling it. Called after a zoom change, it would cut from the
             // smaller grid.
             int SourceArrayCenter = (this.GridSize - 1) / 2; // Center of the source grid
             int SourceX = SourceArrayCenter; // Source x-center location
             int SourceY = SourceArrayCenter; // Source y-center location
             ///
-            int DestinationArrayCenter = (GridSize - 1) / 2; // Center of the destination grid (the grid to be created)
+            int DestinationArrayCenter = (DestinationGridSize - 1) / 2; // Center of the destination grid (the grid to be created)
             int DestinationX = DestinationArrayCenter; // Destination grid x-center location
             int DestinationY = DestinationArrayCenter; // Destination grid y-center location
             ///
@@ -602,9 +602,9 @@ namespace RadioWORKS
             int StartY = 0; // Grid creation actual start y-coordinate
             int DestinationArrayPosition = 0; // Actual position in DestinationArray
             ////
-            for (StartX = 0; StartX < GridSize; StartX++)
+            for (StartX = 0; StartX < DestinationGridSize; StartX++)
             {
-                for (StartY = 0; StartY < GridSize; StartY++)
+                for (StartY = 0; StartY < DestinationGridSize; StartY++)
                 {
                     // The destination is filled row by row. The outer loop picks the row (StartX)
                     // and the inner loop the column (StartY), so each read comes from column

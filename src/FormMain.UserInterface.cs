@@ -48,7 +48,7 @@ namespace RadioWORKS
 						// handler rather than a button's click handler.
 						listViewCalculatorInfo_DoubleClick(sender, BlankEventArgs);
 					}
-					//Enter at ITU Terrain tab
+					//Enter at Free Space tab
 					else if(tabControlPathLoss.SelectedTab == tabPathLossFreeSpace)
 					{
 						//Invoke clicked event
